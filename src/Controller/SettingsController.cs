@@ -1,0 +1,365 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using UMLight.Database;
+using UMLight.GraphicInterface.Button;
+using UMLight.GraphicInterface.Effect;
+using UMLight.GraphicInterface.Menu;
+using UMLight.GraphicInterface.Text;
+using UMLight.Kernel;
+using UMLight.Kernel.ProjectClasses;
+
+namespace UMLight.Controller
+{
+    /// <summary>
+    /// Database connection screen. Settings are stored in a "key:value" file under the user's
+    /// AppData folder.
+    /// </summary>
+    internal class SettingsController : AbstractController
+    {
+        private static SettingsController? _controller;
+        private static bool _connected = false;
+        private static string _path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Umlight\config.ini";
+        private static bool _ignoreConfigFile = false;
+
+        Panel _explain;
+        Panel _inputs;
+        ClassicButton? _backBtn;
+        SelectInput _sgbdr;
+        bool _writeConfigFile;
+        bool _readConfigFile;
+
+        internal static SettingsController? Controller { get => _controller; private set => _controller = value; }
+        public static bool Connected { get => _connected; set => _connected = value; }
+        public Panel Inputs { get => _inputs; private set => _inputs = value; }
+        public static string Path => _path;
+        public static bool IgnoreConfigFile { get => _ignoreConfigFile; set => _ignoreConfigFile = value; }
+
+        public SettingsController(AbstractMenu menu, MenuButton button, Panel explain, Panel inputs) : base(menu, button)
+        {
+            Controller = this;
+            addSubscriber(this);
+            this._explain = explain;
+            this._backBtn = BackButton;
+            this._inputs = inputs;
+
+            // Sets the default values: MySQL on localhost, port 3306, database umlight.
+            foreach (var item in inputs.Controls)
+            {
+                switch (((Control)item).Name)
+                {
+                    case "prgphSettingsError":
+                        ((Control)item).Visible = false;
+                        break;
+                    case "inputSettingsSGBDR":
+                        this._sgbdr = (SelectInput)item;
+                        ((SelectInput)item).Text = "MySQL";
+                        ((SelectInput)item).TextChanged += new EventHandler(_eventSelectSGBDR);
+                        break;
+                    case "inputSettingsHost":
+                        ((Control)item).Text = "localhost";
+                        break;
+                    case "inputSettingsPort":
+                        ((Control)item).Text = "3306";
+                        break;
+                    case "inputSettingsDatabase":
+                        ((Control)item).Text = "umlight";
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// There are three layouts: signed in, not yet connected (explanation shown, inputs moved
+        /// lower), and connected but signed out (back button shown).
+        /// </summary>
+        public override void place()
+        {
+            base.place();
+            if (AuthenticationController.Authenticated == true)
+            {
+                this._explain.Visible = false;
+                this._backBtn.Visible = false;
+                this._inputs.Location = new Point(25, 70);
+            }
+            else if (Connected == false)
+            {
+                this._explain.Visible = true;
+                this._backBtn.Visible = false;
+                this._inputs.Location = new Point(25, 125);
+            }
+            else
+            {
+                this._explain.Visible = false;
+                this._backBtn.Visible = true;
+                this._backBtn.Text = "< Retour";
+                this._inputs.Location = new Point(25, 70);
+            }
+        }
+
+        /// <summary>
+        /// Loads the saved settings and connects automatically once every field has been filled
+        /// from the file.
+        /// </summary>
+        public void readConfig()
+        {
+            if (IgnoreConfigFile == false)
+            {
+                _readConfigFile = true;
+                Dictionary<String, string> dictConfigFile = new Dictionary<string, string>();
+                using (StreamReader sr = new(_path))
+                {
+                    string? line;
+                    // Only lines with exactly one ':' are kept. A value that itself contains ':'
+                    // is dropped, and a repeated key makes Add throw.
+                    while ((line = sr.ReadLine()) != null)
+                    {
+                        String[] splitedLine = line.Split(':');
+                        if (splitedLine.Count() == 2)
+                            dictConfigFile.Add(splitedLine[0], splitedLine[1]);
+                    }
+                }
+                bool setHost = false;
+                bool setUser = false;
+                bool setPwd = false;
+                bool setPort = false;
+                bool setSGBDR = false;
+
+                foreach (var item in _inputs.Controls)
+                {
+                    // The indexer throws when a key is missing from the file.
+                    switch (((Control)item).Name)
+                    {
+                        case "inputSettingsHost":
+                            ((Control)item).Text = dictConfigFile["host"];
+                            setHost = true;
+                            break;
+                        case "inputSettingsUser":
+                            ((Control)item).Text = dictConfigFile["user"];
+                            setUser = true;
+                            break;
+                        case "inputSettingsPwd":
+                            ((Control)item).Text = dictConfigFile["pwd"];
+                            setPwd = true;
+                            break;
+                        case "inputSettingsPort":
+                            ((Control)item).Text = dictConfigFile["port"];
+                            setPort = true;
+                            break;
+                        case "inputSettingsDatabase":
+                            ((Control)item).Text = dictConfigFile["database"];
+                            setPort = true;
+                            break;
+                        case "inputSettingsSGBDR":
+                            ((Control)item).Text = dictConfigFile["provider"];
+                            setSGBDR = true;
+                            break;
+
+                    }
+                }
+                // Connecting only starts when all flags are set; otherwise the form stays open for
+                // editing.
+                if (setHost && setUser && setPwd && setPort && setSGBDR)
+                {
+                    Controller.procedureConnection();
+                }
+            } else
+            {
+                Controller.procedureConnection();
+            }
+        }
+
+        /// <summary>
+        /// Writes one "key:value" line per field, replacing the whole file.
+        /// </summary>
+        public void writeConfig()
+        {
+            string strConfig = "";
+            foreach (var item in _inputs.Controls)
+            {
+                switch (((Control)item).Name)
+                {
+                    case "inputSettingsHost":
+                        strConfig += $"host:{((Control)item).Text}\n";
+                        break;
+                    case "inputSettingsUser":
+                        strConfig += $"user:{((Control)item).Text}\n";
+                        break;
+                    case "inputSettingsPwd":
+                        strConfig += $"pwd:{((Control)item).Text}\n";
+                        break;
+                    case "inputSettingsPort":
+                        strConfig += $"port:{((Control)item).Text}\n";
+                        break;
+                    case "inputSettingsSGBDR":
+                        strConfig += $"provider:{((Control)item).Text}\n";
+                        break;
+                    case "inputSettingsDatabase":
+                        strConfig += $"database:{((Control)item).Text}\n";
+                        break;
+                }
+            }
+            File.WriteAllText(_path, strConfig);
+        }
+
+        /// <summary>
+        /// Copies the fields into the static connection settings and tests the connection. Any
+        /// exception, including a provider name that does not parse into Provider, returns false
+        /// after the context is disposed.
+        /// </summary>
+        public bool connect()
+        {
+            try
+            {
+                foreach (var item in this._inputs.Controls)
+                {
+                    switch (((Control)item).Name)
+                    {
+                        case "inputSettingsHost":
+                            MainContext.Host = ((Control)item).Text;
+                            break;
+                        case "inputSettingsUser":
+                            MainContext.User = ((Control)item).Text;
+                            break;
+                        case "inputSettingsPwd":
+                            MainContext.Pwd = ((Control)item).Text;
+                            break;
+                        case "inputSettingsPort":
+                            MainContext.Port = ((Control)item).Text;
+                            break;
+                        case "inputSettingsSGBDR":
+                            MainContext.Provider = (Provider)Enum.Parse(typeof(Provider), ((Control)item).Text);
+                            break;
+                        case "inputSettingsDatabase":
+                            MainContext.DatabaseUsed = ((Control)item).Text;
+                            break;
+                    }
+                }
+                MainContext.refreshConnection();
+                return (MainContext.Context.Database.CanConnect());
+            }
+            catch (Exception)
+            {
+                if (MainContext.Context != null)
+                    MainContext.Context.Dispose();
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// On success the settings are saved only after the connection test has passed, so the file
+        /// always holds settings that connected at least once.
+        /// </summary>
+        public void procedureConnection()
+        {
+            foreach (Control item in this._inputs.Controls)
+            {
+                if (item.Name == "prgphSettingsError")
+                {
+                    item.Visible = false;
+                    break;
+                }
+            }
+            if (Controller.connect())
+            {
+                MenuBar.setDefaultButton();
+                // After a successful connection the menu bar buttons are disabled, except the
+                // settings button.
+                MenuBar.disableAll("menuButtonSettings");
+                Connected = true;
+                this.Menu.hide();
+                AuthenticationController.Controller.place();
+                MenuBar.unselectAll();
+                this.writeConfig();
+            }
+            else
+            {
+                foreach (Control item in this.Inputs.Controls)
+                {
+                    if (item.Name == "prgphSettingsError")
+                    {
+                        item.Visible = true;
+                        item.Text = "Erreur : Connexion à la base de données impossible";
+                        return;
+                    }
+                }
+            }
+        }
+
+        public static void unConnect()
+        {
+            Connected = false;
+        }
+
+        public override void back()
+        {
+            hideAll();
+            AuthenticationController.Controller.place();
+            MenuBar.unselectAll();
+            AbstractMenu.MenuLastSelected = AbstractMenu.MenuSelect;
+            AbstractMenu.MenuSelect = AuthenticationController.Controller.Menu;
+        }
+
+        private void _click(Object? sender, EventArgs e)
+        {
+            this.place();
+        }
+
+        /// <summary>
+        /// Host and port fields are disabled when Cosmos is chosen, and enabled again for any other
+        /// provider.
+        /// </summary>
+        private void _eventSelectSGBDR(Object? sender, EventArgs e)
+        {
+            if (_sgbdr.Text == "Cosmos")
+            {
+                foreach (var item in _inputs.Controls)
+                {
+                    switch (((Control)item).Name)
+                    {
+                        case "inputSettingsHost":
+                            ((Control)item).Enabled = false;
+                            break;
+                        case "inputSettingsPort":
+                            ((Control)item).Enabled = false;
+                            break;
+                    }
+                }
+            } else
+            {
+                foreach (var item in _inputs.Controls)
+                {
+                    switch (((Control)item).Name)
+                    {
+                        case "inputSettingsHost":
+                            ((Control)item).Enabled = true;
+                            break;
+                        case "inputSettingsPort":
+                            ((Control)item).Enabled = true;
+                            break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// When already connected, the window restarts with the config file ignored, so readConfig
+        /// connects with the values typed into the form instead of the saved ones.
+        /// </summary>
+        public static void eventConnect(Object? sender, EventArgs e)
+        {
+            if (Connected == true)
+            {
+                IgnoreConfigFile = true;
+                mainWindow.restart();
+            }
+            else
+            {
+                Controller.procedureConnection();
+            }
+        }
+    }
+}
