@@ -239,6 +239,9 @@ namespace UMLight.Controller
                     }
                 }
                 MainContext.refreshConnection();
+                // A database with no tables gets them from the model, and its default admin.
+                if (MainContext.Context.Database.EnsureCreated())
+                    mainWindow.__firstLaunch();
                 return (MainContext.Context.Database.CanConnect());
             }
             catch (Exception)

@@ -33,7 +33,7 @@ namespace UMLight.Controller.PopupController
         /// Removing a new delegate works because delegates compare by target and method, so the
         /// handler added in the constructor is detached.
         /// </summary>
-        public void Dispose()
+        public virtual void Dispose()
         {
             this._button.Click -= new EventHandler(eventOpen);
         }

@@ -11,7 +11,6 @@ using UMLight.GraphicInterface.Button;
 using UMLight.Controller;
 using UMLight.Kernel.UML;
 using UMLight.Kernel.ProjectClasses;
-using UMLight.GraphicInterface.Drawable.WhiteBoard;
 using Attribute = UMLight.Kernel.UML.Attribute;
 
 namespace UMLight.GraphicInterface.ComplexWidget

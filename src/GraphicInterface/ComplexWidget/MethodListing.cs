@@ -10,7 +10,6 @@ using UMLight.GraphicInterface.Button;
 using UMLight.GraphicInterface.Drawable.SettingsPanel;
 using UMLight.GraphicInterface.Text;
 using UMLight.Kernel.UML;
-using UMLight.MemoryAreas;
 
 namespace UMLight.GraphicInterface.ComplexWidget
 {

@@ -7,7 +7,6 @@ using UMLight.Database;
 using UMLight.GraphicInterface.Drawable.SettingsPanel;
 using UMLight.GraphicInterface.Text;
 using UMLight.Kernel.UML;
-using UMLight.MemoryAreas;
 using UMLight.Controller;
 
 namespace UMLight.GraphicInterface.ComplexWidget

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using UMLight.Kernel.UML;
 using UMLight.Kernel;
 using Microsoft.EntityFrameworkCore;
-using UMLight.GraphicInterface.Drawable.Canvas;
 using UMLight.CustomFontFamily;
 using UMLight.Database;
 using UMLight.Controller;

@@ -119,7 +119,7 @@ namespace UMLight.GraphicInterface.Drawable{
             _board.MouseUp += _board.eventMouseUp;
             _board.MouseMove += _board.eventMouseMove;
 
-            ToolBar.SubSelectChanged.Add(Board.customEventToolChanged);
+            UMLight.GraphicInterface.Drawable.ToolClasses.ToolBar.SubSelectChanged.Add(Board.customEventToolChanged);
 
             SettingsPanelGeneral.draw(_settingsPanel, _selectedElement);
         }
@@ -562,14 +562,14 @@ namespace UMLight.GraphicInterface.Drawable{
         public void customEventToolChanged()
         {
             //Like the other tools, we need to reset actual draw element.
-            if (ToolBar.Selected.Name != "UMLToolRelationship" && _actualDrawRelationship != null)
+            if (UMLight.GraphicInterface.Drawable.ToolClasses.ToolBar.Selected.Name != "UMLToolRelationship" && _actualDrawRelationship != null)
             {
                 // Switching away from the relation tool drops the half drawn relation.
                 _actualDrawRelationship.remove();
                 _actualDrawRelationship = null;
             }
             // Leaving the select tool clears the selection so the settings panel goes empty.
-            if (ToolBar.Selected.Name != "UMLToolSelect" && _selectedElement.Count > 0)
+            if (UMLight.GraphicInterface.Drawable.ToolClasses.ToolBar.Selected.Name != "UMLToolSelect" && _selectedElement.Count > 0)
             {
                 this.unselectAll();
             }

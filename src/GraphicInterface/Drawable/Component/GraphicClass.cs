@@ -276,7 +276,7 @@ namespace UMLight.GraphicInterface.Drawable.Component
             }
             _relationships.Clear();
             // drawAll repaints the board to restore anything the erase covered.
-            WhiteBoard.WhiteBoard.Board.drawAll(-1);
+            WhiteBoard.Board.drawAll(-1);
         }
     }
 }

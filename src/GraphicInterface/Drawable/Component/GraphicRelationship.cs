@@ -427,8 +427,8 @@ namespace UMLight.GraphicInterface.Drawable.Component
                 if (!pair.Key.InDestroy)
                     pair.Key.Relationships.Remove(this);
             }
-            WhiteBoard.WhiteBoard.remove(this);
-            WhiteBoard.WhiteBoard.Board.drawAll(-1);
+            WhiteBoard.remove(this);
+            WhiteBoard.Board.drawAll(-1);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using UMLight.GraphicInterface.Button;
 using UMLight.GraphicInterface.Drawable.Component;
-using UMLight.GraphicInterface.Drawable.WhiteBoardDrawable;
 
 using UMLight.GraphicInterface.Text;
 using UMLight.Database;
