@@ -82,7 +82,7 @@ namespace UMLight.Database
             {
                 foreach (var property in entityType.GetProperties())
                 {
-                    if (property.ClrType == typeof(Guid))
+                    if (property.ClrType == typeof(Guid) || property.ClrType == typeof(Guid?))
                         property.SetValueConverter(new GuidToBytesConverter());
                 }
             }

@@ -1,3 +1,4 @@
+using System;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using UMLight.Kernel.UML;
@@ -11,6 +12,7 @@ namespace UMLight.Database.EntityMap
             builder.ToTable("Relationships");
             builder.HasKey(r => r.Guid).HasName("PK_Relationships_RelationshipID");
             builder.Property(r => r.Name).IsRequired().HasMaxLength(32);
+            builder.Property<Guid?>("AssociationGuid");
             builder.HasOne(r => r.Association).WithMany().HasForeignKey("AssociationGuid");
         }
     }
