@@ -1,8 +1,16 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using UMLight.Controller;
+using UMLight.Database;
+using UMLight.GraphicInterface.ComplexWidget;
+using UMLight.GraphicInterface.Drawable;
 using UMLight.GraphicInterface.Menu;
+using UMLight.Kernel.ProjectClasses;
+using UMLight.Kernel.UML;
+using Attribute = UMLight.Kernel.UML.Attribute;
 
 namespace UMLight.Tests
 {
@@ -38,8 +46,90 @@ namespace UMLight.Tests
 
         public static void click(Control control)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Raises an event of the control through its protected On... method.
+        /// </summary>
+        public static void raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
             Application.DoEvents();
+        }
+
+        public static T button<T>(Control root, string text) where T : Control
+        {
+            return all<T>(root).Last(c => c.Text == text && !c.IsDisposed);
+        }
+
+        public static System.Collections.Generic.IEnumerable<T> all<T>(Control root) where T : Control
+        {
+            foreach (Control child in root.Controls)
+            {
+                if (child is T found)
+                    yield return found;
+                foreach (T grandChild in all<T>(child))
+                    yield return grandChild;
+            }
+        }
+
+        /// <summary>
+        /// Puts the mouse on the screen point and clicks the board there.
+        /// </summary>
+        public static void clickBoard(Point screen)
+        {
+            Cursor.Position = screen;
+            click(WhiteBoard.Board);
+        }
+
+        public static void dragBoard(Point from, Point to)
+        {
+            Cursor.Position = from;
+            raise(WhiteBoard.Board, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Cursor.Position = to;
+            raise(WhiteBoard.Board, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
+            raise(WhiteBoard.Board, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        }
+
+        /// <summary>
+        /// A project of the signed-in user, made through the program's classes: two classes with
+        /// an attribute and a method each, and a relationship between them.
+        /// </summary>
+        public static Project seedProject(string name)
+        {
+            MainContext context = MainContext.Context;
+            Project project = new Project(name, "Diagramme");
+            context.Add(new UserProjectRank(AuthenticationController.ConnectedUser, project, "admin"));
+            Class account = new Class("Compte", project, 200, 150);
+            Class client = new Class("Client", project, 500, 150);
+            foreach (Class uClass in new[] { account, client })
+            {
+                uClass.Attributes.Add(new Attribute("nom", "Privé", "string", uClass));
+                uClass.Methods.Add(new Method("lire", "Public", uClass));
+            }
+            context.AddRange(account, client);
+            context.Add(new Relationship(account, client, null));
+            context.SaveChanges();
+            ProjectListingController.load();
+            return project;
+        }
+
+        /// <summary>
+        /// Clicks "Ouvrir" on the project's row of the list.
+        /// </summary>
+        public static void openProject(mainWindow window, string name)
+        {
+            ProjectListing row = all<ProjectListing>(window).Single(r => r.Controls.OfType<Label>().Any(l => l.Text == "     " + name));
+            click(row.Controls.OfType<Label>().Single(l => l.Text == "Ouvrir"));
+        }
+
+        /// <summary>
+        /// A new context, to read what is stored rather than what the program's context tracks.
+        /// </summary>
+        public static MainContext stored()
+        {
+            return new MainContext();
         }
 
         public static void click(Control root, string name)

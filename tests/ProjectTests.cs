@@ -1,0 +1,184 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.EntityFrameworkCore;
+using UMLight.Controller;
+using UMLight.GraphicInterface.Button;
+using UMLight.GraphicInterface.ComplexWidget;
+using UMLight.GraphicInterface.Drawable;
+using UMLight.GraphicInterface.Drawable.Component;
+using UMLight.GraphicInterface.Menu;
+using UMLight.GraphicInterface.Text;
+using UMLight.Kernel.ProjectClasses;
+using Xunit;
+
+namespace UMLight.Tests
+{
+    public class ProjectTests
+    {
+        private static void fillProjectPopup(string name, string description)
+        {
+            Popup popup = Ui.popup();
+            Ui.type(popup, "inputName", name);
+            Ui.type(popup, "inputDesc", description);
+            Ui.click(popup, "btnValidateProject");
+        }
+
+        [Fact]
+        public void newProjectIsCreatedOnlyWithANameAndAShortDescription()
+        {
+            mainWindow window = Ui.openSignedIn();
+            Ui.click(window, "btnNewProject");
+            Popup popup = Ui.popup();
+
+            fillProjectPopup("", "Comptes");
+            Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphName").ForeColor);
+            fillProjectPopup("Banque", new string('a', 257));
+            Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphDesc").ForeColor);
+            Assert.Equal(0, Ui.stored().Projects.Count());
+
+            fillProjectPopup("Banque", "Comptes");
+            Project stored = Ui.stored().Projects.Include(p => p.Users).Single();
+            Assert.Equal("Comptes", stored.Description);
+            Assert.Equal("admin", stored.Users.Single().Rank);
+            Assert.Contains(Ui.all<Label>(window), l => l.Text == "     Banque");
+        }
+
+        [Fact]
+        public void editingAProjectSavesItsNameAndDescription()
+        {
+            mainWindow window = Ui.openSignedIn();
+            Ui.seedProject("Banque");
+
+            Ui.click(Ui.button<Label>(window, "     Banque"));
+            Assert.Equal("Banque", Ui.find<TextInput>(Ui.popup(), "inputName").Text);
+            fillProjectPopup("Agence", "Guichets");
+
+            Project stored = Ui.stored().Projects.Single();
+            Assert.Equal(("Agence", "Guichets"), (stored.Name, stored.Description));
+            Assert.Contains(Ui.all<Label>(window), l => l.Text == "     Agence");
+        }
+
+        [Fact]
+        public void deletingAProjectRemovesItsWholeDiagram()
+        {
+            mainWindow window = Ui.openSignedIn();
+            Ui.seedProject("Banque");
+            Ui.seedProject("Agence");
+
+            Ui.click(Ui.button<Label>(window, "     Banque"));
+            Ui.click(Ui.button<ClassicButton>(Ui.popup(), "Supprimer"));
+            Ui.click(Ui.button<ClassicButton>(Ui.popup(), "Supprimer"));
+
+            var stored = Ui.stored();
+            Assert.Equal("Agence", stored.Projects.Single().Name);
+            Assert.Equal((1, 2, 2, 2, 1, 2), (stored.UserProjectRanks.Count(), stored.Classes.Count(), stored.Attributes.Count(), stored.Methods.Count(), stored.Relationships.Count(), stored.Sides.Count()));
+            Assert.DoesNotContain(Ui.all<Label>(window), l => l.Text == "     Banque");
+        }
+
+        [Fact]
+        public void openingAProjectShowsItsClassesAndRelationships()
+        {
+            mainWindow window = Ui.openSignedIn();
+            Ui.seedProject("Banque");
+
+            Ui.openProject(window, "Banque");
+
+            Assert.True(Ui.find<AbstractMenu>(window, "menuProjectLoad").Visible);
+            GraphicClass[] classes = WhiteBoard.Children.OfType<GraphicClass>().ToArray();
+            Assert.Equal(new[] { "Client", "Compte" }, classes.Select(c => c.Class.Name).OrderBy(n => n));
+            Assert.All(classes, c => Assert.Equal(("nom", "lire"), (c.Class.Attributes.Single().Name, c.Class.Methods.Single().Name)));
+            GraphicRelationship relationship = WhiteBoard.Children.OfType<GraphicRelationship>().Single();
+            Assert.True(relationship.Posed);
+            Assert.Equal(2, relationship.Classes.Count);
+        }
+
+        private static readonly Point _place = new Point(400, 400);
+
+        /// <summary>
+        /// Signed in, on the board of a new empty project, with the given tool.
+        /// </summary>
+        private static mainWindow openEmptyBoard(string tool)
+        {
+            mainWindow window = Ui.openSignedIn();
+            Ui.click(window, "btnNewProject");
+            fillProjectPopup("Banque", "Comptes");
+            Ui.openProject(window, "Banque");
+            Ui.click(window, tool);
+            return window;
+        }
+
+        [Fact]
+        public void theClassToolAddsAClassWhereTheBoardIsClicked()
+        {
+            openEmptyBoard("UMLToolClass");
+
+            Ui.clickBoard(_place);
+            Ui.clickBoard(new Point(_place.X + 150, _place.Y + 60));
+
+            var stored = Ui.stored().Classes.OrderBy(c => c.CoordX).ToList();
+            Assert.Equal(2, stored.Count);
+            Assert.Equal((150, 60), (stored[1].CoordX - stored[0].CoordX, stored[1].CoordY - stored[0].CoordY));
+            Assert.Equal(2, WhiteBoard.Children.OfType<GraphicClass>().Count());
+        }
+
+        [Fact]
+        public void theSelectToolSelectsTheClickedClassAndStoresTheDraggedPlace()
+        {
+            mainWindow window = openEmptyBoard("UMLToolClass");
+            Point second = new Point(_place.X + 200, _place.Y);
+            Ui.clickBoard(_place);
+            Ui.clickBoard(second);
+            Ui.click(window, "UMLToolSelect");
+            GraphicClass[] classes = WhiteBoard.Children.OfType<GraphicClass>().ToArray();
+
+            Ui.clickBoard(_place);
+            Assert.Equal(new[] { true, false }, classes.Select(c => c.getSelect()));
+            Ui.clickBoard(second);
+            Assert.Equal(new[] { false, true }, classes.Select(c => c.getSelect()));
+            Ui.clickBoard(_place);
+
+            int[] before = { classes[0].Class.CoordX, classes[0].Class.CoordY };
+            Ui.dragBoard(_place, new Point(_place.X + 40, _place.Y + 70));
+            var stored = Ui.stored().Classes.Single(c => c.Guid == classes[0].Class.Guid);
+            Assert.Equal((classes[0].Class.CoordX, classes[0].Class.CoordY), (stored.CoordX, stored.CoordY));
+            Assert.NotEqual((before[0], before[1]), (stored.CoordX, stored.CoordY));
+            Assert.Equal(classes[1].Class.CoordX, Ui.stored().Classes.Single(c => c.Guid == classes[1].Class.Guid).CoordX);
+        }
+
+        [Fact]
+        public void theRelationshipToolLinksTwoClickedClassesAndChangingToolDropsAnUnfinishedOne()
+        {
+            mainWindow window = openEmptyBoard("UMLToolClass");
+            Point second = new Point(_place.X + 250, _place.Y);
+            Ui.clickBoard(_place);
+            Ui.clickBoard(second);
+
+            Ui.click(window, "UMLToolRelationship");
+            Ui.clickBoard(_place);
+            Ui.click(window, "UMLToolSelect");
+            Assert.Empty(WhiteBoard.Children.OfType<GraphicRelationship>());
+
+            Ui.click(window, "UMLToolRelationship");
+            Ui.clickBoard(_place);
+            Ui.clickBoard(second);
+            Assert.True(WhiteBoard.Children.OfType<GraphicRelationship>().Single().Posed);
+            var sides = Ui.stored().Sides.Include(s => s.Relationship).ToList().GroupBy(s => s.RelationshipId).Single(g => g.Count() == 2);
+            Assert.Equal("Relation", sides.First().Relationship.Name);
+            Assert.Equal(new[] { "0..*", "0..*" }, sides.Select(s => s.Multiplicity));
+            Assert.Equal(2, sides.Select(s => s.ClassId).Distinct().Count());
+        }
+
+        [Fact]
+        public void theBackButtonOfTheBoardReturnsToTheProjectList()
+        {
+            mainWindow window = openEmptyBoard("UMLToolSelect");
+            Assert.Equal("< Liste des projets", Ui.find<Label>(window, "btnBack").Text);
+
+            Ui.click(window, "btnBack");
+
+            Assert.True(Ui.find<AbstractMenu>(window, "menuProjectList").Visible);
+            Assert.Null(ProjectController.Project);
+        }
+    }
+}
