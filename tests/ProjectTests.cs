@@ -170,15 +170,124 @@ namespace UMLight.Tests
         }
 
         [Fact]
-        public void theBackButtonOfTheBoardReturnsToTheProjectList()
+        public void theBackButtonOfTheBoardReturnsToTheProjectListAndTheProjectOpensAgain()
         {
-            mainWindow window = openEmptyBoard("UMLToolSelect");
+            mainWindow window = openLinkedBoard(new Point(_place.X + 300, _place.Y));
             Assert.Equal("< Liste des projets", Ui.find<Label>(window, "btnBack").Text);
 
             Ui.click(window, "btnBack");
-
             Assert.True(Ui.find<AbstractMenu>(window, "menuProjectList").Visible);
             Assert.Null(ProjectController.Project);
+
+            Ui.openProject(window, "Banque");
+            Assert.Equal(2, WhiteBoard.Children.OfType<GraphicClass>().Count());
+            Assert.True(WhiteBoard.Children.OfType<GraphicRelationship>().Single().Posed);
+        }
+
+        private static Control settingsPanel(mainWindow window)
+        {
+            return Ui.find<Control>(window, "scrollbarContentProjectDetailed");
+        }
+
+        [Fact]
+        public void theClassPanelStoresTheNameAttributesMethodsAndDeletion()
+        {
+            mainWindow window = openEmptyBoard("UMLToolClass");
+            Ui.clickBoard(_place);
+            Ui.click(window, "UMLToolSelect");
+            Ui.clickBoard(_place);
+            Control panel = settingsPanel(window);
+
+            TextInput title = Ui.all<TextInput>(panel).First();
+            title.Text = "Compte";
+            Ui.raise(title, "OnLeave", System.EventArgs.Empty);
+            Assert.Equal("Compte", Ui.stored().Classes.Single().Name);
+
+            Ui.click(Ui.all<ClassicButton>(panel).First(b => b.Text == "Ajouter"));
+            Ui.click(Ui.all<ClassicButton>(panel).Last(b => b.Text == "Ajouter"));
+            SelectInput[] scopes = Ui.all<SelectInput>(panel).ToArray();
+            TextInput[] names = Ui.all<TextInput>(panel).Skip(1).ToArray();
+            scopes[0].Text = "Public";
+            names[0].Text = "solde";
+            Ui.raise(names[0], "OnLeave", System.EventArgs.Empty);
+            scopes[1].Text = "Privé";
+            names[1].Text = "debiter";
+            Ui.raise(names[1], "OnLeave", System.EventArgs.Empty);
+            var stored = Ui.stored();
+            Kernel.UML.Attribute attribute = stored.Attributes.Single();
+            Kernel.UML.Method method = stored.Methods.Single();
+            Assert.Equal(("solde", "Public", "string"), (attribute.Name, attribute.Scope, attribute.Type));
+            Assert.Equal(("debiter", "Privé"), (method.Name, method.Scope));
+
+            foreach (ClassicButton remove in Ui.all<ClassicButton>(panel).Where(b => b.Text == "X").ToArray())
+                Ui.click(remove);
+            stored = Ui.stored();
+            Assert.Equal((0, 0), (stored.Attributes.Count(), stored.Methods.Count()));
+
+            Ui.click(window, "UMLToolClass");
+            Ui.clickBoard(new Point(_place.X + 250, _place.Y));
+            Ui.click(window, "UMLToolSelect");
+            Ui.clickBoard(_place);
+            Ui.click(Ui.all<ClassicButton>(panel).Last(b => b.Text == "Ajouter"));
+            Ui.click(Ui.button<ClassicButton>(panel, "Supprimer"));
+            Assert.Equal("Classe", Ui.stored().Classes.Single().Name);
+            Assert.Equal(0, Ui.stored().Methods.Count());
+            Assert.Single(WhiteBoard.Children.OfType<GraphicClass>());
+        }
+
+        /// <summary>
+        /// Two classes side by side and a relationship between them, with the select tool.
+        /// </summary>
+        private static mainWindow openLinkedBoard(Point second)
+        {
+            mainWindow window = openEmptyBoard("UMLToolClass");
+            Ui.clickBoard(_place);
+            Ui.clickBoard(second);
+            Ui.click(window, "UMLToolRelationship");
+            Ui.clickBoard(_place);
+            Ui.clickBoard(second);
+            Ui.click(window, "UMLToolSelect");
+            return window;
+        }
+
+        [Fact]
+        public void theRelationshipPanelStoresTheNameMultiplicitiesAndDeletion()
+        {
+            Point second = new Point(_place.X + 300, _place.Y);
+            mainWindow window = openLinkedBoard(second);
+            Ui.clickBoard(new Point(_place.X + 150, _place.Y));
+            Control panel = settingsPanel(window);
+            Assert.True(WhiteBoard.Children.OfType<GraphicRelationship>().Single().getSelect());
+
+            TextInput title = Ui.all<TextInput>(panel).Single();
+            title.Text = "possede";
+            Ui.raise(title, "OnLeave", System.EventArgs.Empty);
+            SelectInput[] multiplicities = Ui.all<SelectInput>(panel).ToArray();
+            multiplicities[0].Text = "1..1";
+            multiplicities[1].Text = "0..1";
+            var stored = Ui.stored();
+            Assert.Equal("possede", stored.Relationships.Single().Name);
+            Assert.Equal(new[] { "0..1", "1..1" }, stored.Sides.Select(s => s.Multiplicity).OrderBy(m => m));
+
+            Ui.click(Ui.button<ClassicButton>(panel, "Supprimer"));
+            stored = Ui.stored();
+            Assert.Equal((0, 0, 2), (stored.Relationships.Count(), stored.Sides.Count(), stored.Classes.Count()));
+            Assert.Empty(WhiteBoard.Children.OfType<GraphicRelationship>());
+        }
+
+        [Fact]
+        public void deletingSeveralSelectedElementsRemovesThemAll()
+        {
+            mainWindow window = openLinkedBoard(new Point(_place.X + 300, _place.Y));
+            foreach (InterfaceDrawable element in WhiteBoard.Children)
+                element.select();
+            GraphicInterface.Drawable.SettingsPanel.SettingsPanelGeneral.draw((Panel)settingsPanel(window), WhiteBoard.Children.ToList());
+
+            Ui.click(Ui.button<ClassicButton>(settingsPanel(window), "Supprimer"));
+
+            var stored = Ui.stored();
+            Assert.Equal((0, 0, 0), (stored.Classes.Count(), stored.Relationships.Count(), stored.Sides.Count()));
+            Assert.Empty(WhiteBoard.Children);
         }
     }
 }
