@@ -57,7 +57,7 @@ namespace UMLight.Controller
                     case "inputSettingsSGBDR":
                         this._sgbdr = (SelectInput)item;
                         ((SelectInput)item).Text = "MySQL";
-                        ((SelectInput)item).TextChanged += new EventHandler(_eventSelectSGBDR);
+                        ((SelectInput)item).SelectedIndexChanged += new EventHandler(_eventSelectSGBDR);
                         break;
                     case "inputSettingsHost":
                         ((Control)item).Text = "localhost";
