@@ -29,9 +29,11 @@ namespace UMLight.Tests
         }
 
         [Fact]
-        public void aWrongPasswordShowsTheErrorAndStaysOnTheScreen()
+        public void aConnectionThatFailsShowsTheErrorAndStaysOnTheScreen()
         {
             mainWindow window = Ui.open();
+            Ui.connect(window, "SQLServer", "1433", Ui.DbUser, Ui.DbPwd, Ui.freshDatabase());
+            Assert.True(Ui.find<GraphicInterface.Text.Paragraph>(window, "prgphSettingsError").Visible);
 
             Ui.connect(window, "PostgreSQL", Ui.PgPort, Ui.DbUser, "wrong", Ui.freshDatabase());
 

@@ -33,6 +33,8 @@ namespace UMLight.Tests
 
             fillProjectPopup("", "Comptes");
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphName").ForeColor);
+            fillProjectPopup(new string('a', 33), "Comptes");
+            Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphName").ForeColor);
             fillProjectPopup("Banque", new string('a', 257));
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphDesc").ForeColor);
             Assert.Equal(0, Ui.stored().Projects.Count());

@@ -78,8 +78,9 @@ namespace UMLight.Tests
             Ui.click(window, "btnNewUser");
             Popup popup = Ui.popup();
 
-            fillUserPopup("Paul", "", "paul@demo.example", "secret", "secret", "120");
+            fillUserPopup("Paul", "", "paul@demo.example", "secret", "secret", "12a");
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphLastName").ForeColor);
+            Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphSalary").ForeColor);
             fillUserPopup("Paul", "Martin", "paul@demo.example", "secret", "other", "120");
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphConfirmPwd").ForeColor);
             fillUserPopup("Paul", "Martin", Ui.AdminEmail, "secret", "secret", "120");

@@ -7,7 +7,8 @@ cd "$(dirname "$0")/.."
 
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:99
-  pgrep -x Xvfb >/dev/null || { Xvfb :99 -screen 0 1280x800x24 -nolisten tcp >/dev/null 2>&1 & sleep 2; }
+  [ -S /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1280x800x24 -nolisten tcp >/dev/null 2>&1 & }
+  for i in $(seq 50); do [ -S /tmp/.X11-unix/X99 ] && break; sleep 0.2; done
 fi
 pg=$(ls /usr/lib/postgresql | sort -V | tail -n 1)
 pg_lsclusters -h | grep -q "^$pg main" || pg_createcluster "$pg" main >/dev/null
