@@ -207,45 +207,38 @@ namespace UMLight.Stubs.MySql
 
         private string _database => _connection.DbConnection.Database;
 
-        private long _count(MySqlConnection connection, string sql)
-        {
-            using (connection)
-            using (MySqlCommand command = new MySqlCommand(sql, connection))
-            {
-                command.Parameters.AddWithValue("@database", _database);
-                connection.Open();
-                return Convert.ToInt64(command.ExecuteScalar());
-            }
-        }
-
-        private void _execute(string sql)
+        /// <summary>
+        /// Runs the SQL on the server connection, with the database name as parameter @database.
+        /// </summary>
+        private object _scalar(string sql)
         {
             using (MySqlConnection connection = _connection.createServerConnection())
             using (MySqlCommand command = new MySqlCommand(sql, connection))
             {
+                command.Parameters.AddWithValue("@database", _database);
                 connection.Open();
-                command.ExecuteNonQuery();
+                return command.ExecuteScalar();
             }
         }
 
         public override bool Exists()
         {
-            return _count(_connection.createServerConnection(), "SELECT COUNT(*) FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = @database") > 0;
+            return Convert.ToInt64(_scalar("SELECT COUNT(*) FROM information_schema.SCHEMATA WHERE SCHEMA_NAME = @database")) > 0;
         }
 
         public override bool HasTables()
         {
-            return _count(_connection.createServerConnection(), "SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = @database AND TABLE_TYPE = 'BASE TABLE'") > 0;
+            return Convert.ToInt64(_scalar("SELECT COUNT(*) FROM information_schema.TABLES WHERE TABLE_SCHEMA = @database AND TABLE_TYPE = 'BASE TABLE'")) > 0;
         }
 
         public override void Create()
         {
-            _execute($"CREATE DATABASE {_sqlGenerationHelper.DelimitIdentifier(_database)} CHARACTER SET utf8mb4");
+            _scalar($"CREATE DATABASE {_sqlGenerationHelper.DelimitIdentifier(_database)} CHARACTER SET utf8mb4");
         }
 
         public override void Delete()
         {
-            _execute($"DROP DATABASE {_sqlGenerationHelper.DelimitIdentifier(_database)}");
+            _scalar($"DROP DATABASE {_sqlGenerationHelper.DelimitIdentifier(_database)}");
         }
     }
 

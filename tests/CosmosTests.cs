@@ -18,10 +18,7 @@ namespace UMLight.Tests
             Ui.signIn(window, Ui.AdminEmail, Ui.AdminPwd);
             Assert.True(AuthenticationController.Authenticated);
 
-            Ui.click(window, "btnNewProject");
-            Ui.type(Ui.popup(), "inputName", "Banque");
-            Ui.type(Ui.popup(), "inputDesc", "Comptes");
-            Ui.click(Ui.popup(), "btnValidateProject");
+            Ui.newProject(window, "Banque", "Comptes");
 
             Assert.Contains(Ui.all<Label>(window), l => l.Text == "     Banque");
             Assert.Equal("Banque", Ui.stored().Projects.Single().Name);

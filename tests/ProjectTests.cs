@@ -103,8 +103,7 @@ namespace UMLight.Tests
         private static mainWindow openEmptyBoard(string tool)
         {
             mainWindow window = Ui.openSignedIn();
-            Ui.click(window, "btnNewProject");
-            fillProjectPopup("Banque", "Comptes");
+            Ui.newProject(window, "Banque", "Comptes");
             Ui.openProject(window, "Banque");
             Ui.click(window, tool);
             return window;
@@ -242,13 +241,8 @@ namespace UMLight.Tests
         /// </summary>
         private static mainWindow openLinkedBoard(Point second)
         {
-            mainWindow window = openEmptyBoard("UMLToolClass");
-            Ui.clickBoard(_place);
-            Ui.clickBoard(second);
-            Ui.click(window, "UMLToolRelationship");
-            Ui.clickBoard(_place);
-            Ui.clickBoard(second);
-            Ui.click(window, "UMLToolSelect");
+            mainWindow window = openEmptyBoard("UMLToolSelect");
+            Ui.drawLinkedClasses(window, _place, second);
             return window;
         }
 

@@ -116,6 +116,32 @@ namespace UMLight.Tests
         }
 
         /// <summary>
+        /// "+ Nouveau" on the project list, then the popup's fields and "Valider".
+        /// </summary>
+        public static void newProject(mainWindow window, string name, string description)
+        {
+            click(window, "btnNewProject");
+            type(popup(), "inputName", name);
+            type(popup(), "inputDesc", description);
+            click(popup(), "btnValidateProject");
+        }
+
+        /// <summary>
+        /// On the open board: a class at each screen point, a relationship between them, then the
+        /// select tool.
+        /// </summary>
+        public static void drawLinkedClasses(mainWindow window, Point first, Point second)
+        {
+            click(window, "UMLToolClass");
+            clickBoard(first);
+            clickBoard(second);
+            click(window, "UMLToolRelationship");
+            clickBoard(first);
+            clickBoard(second);
+            click(window, "UMLToolSelect");
+        }
+
+        /// <summary>
         /// Clicks "Ouvrir" on the project's row of the list.
         /// </summary>
         public static void openProject(mainWindow window, string name)
