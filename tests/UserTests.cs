@@ -185,5 +185,31 @@ namespace UMLight.Tests
             Assert.True(Ui.find<AbstractMenu>(window, "menuProjectList").Visible);
             Assert.Empty(Ui.all<ProjectListing>(window).Where(r => !r.IsDisposed));
         }
+
+        [Fact]
+        public void aMemberEditsOnlyTheirOwnRow()
+        {
+            mainWindow window = Ui.openSignedIn();
+            Ui.seedProject("Banque");
+            addUser("paul@demo.example", "Martin");
+            share("Banque", "paul@demo.example");
+            mainWindow.restart();
+            Ui.signIn(window, "paul@demo.example", "secret");
+            Ui.click(window, "menuButtonUsers");
+            Assert.False(Ui.find<Control>(window, "btnNewUser").Visible);
+
+            int popups = Application.OpenForms.OfType<Popup>().Count();
+            Ui.click(Ui.button<Label>(window, "     Titi"));
+            Assert.Equal(popups, Application.OpenForms.OfType<Popup>().Count());
+
+            Ui.click(Ui.button<Label>(window, "     Martin"));
+            Assert.Null(Ui.popup().Controls.Find("inputSalary", true).FirstOrDefault());
+            Ui.type(Ui.popup(), "inputFirstName", "Paulo");
+            Ui.type(Ui.popup(), "inputLastName", "Martin");
+            Ui.type(Ui.popup(), "inputEmail", "paul@demo.example");
+            Ui.click(Ui.popup(), "btnValidate");
+            User stored = Ui.stored().Users.Single(u => u.Email == "paul@demo.example");
+            Assert.Equal(("Paulo", "member", 100), (stored.FirstName, stored.Rank, stored.Salary));
+        }
     }
 }
