@@ -30,6 +30,20 @@ namespace UMLight.Tests
             ProjectListingController.load();
         }
 
+        /// <summary>
+        /// The admin's project "Banque" shared with the member Martin, who is then signed in.
+        /// </summary>
+        private static mainWindow signInAsMember()
+        {
+            mainWindow window = Ui.openSignedIn();
+            Ui.seedProject("Banque");
+            addUser("paul@demo.example", "Martin");
+            share("Banque", "paul@demo.example");
+            mainWindow.restart();
+            Ui.signIn(window, "paul@demo.example", "secret");
+            return window;
+        }
+
         private static UserListing[] rows(mainWindow window, string panel)
         {
             return Ui.find<Panel>(window, panel).Controls.OfType<UserListing>().Where(r => !r.IsDisposed).ToArray();
@@ -169,12 +183,7 @@ namespace UMLight.Tests
         [Fact]
         public void aMemberLeavesAProject()
         {
-            mainWindow window = Ui.openSignedIn();
-            Ui.seedProject("Banque");
-            addUser("paul@demo.example", "Martin");
-            share("Banque", "paul@demo.example");
-            mainWindow.restart();
-            Ui.signIn(window, "paul@demo.example", "secret");
+            mainWindow window = signInAsMember();
             Ui.openProject(window, "Banque");
             Ui.click(window, "menuButtonUsers");
 
@@ -189,12 +198,7 @@ namespace UMLight.Tests
         [Fact]
         public void aMemberEditsOnlyTheirOwnRow()
         {
-            mainWindow window = Ui.openSignedIn();
-            Ui.seedProject("Banque");
-            addUser("paul@demo.example", "Martin");
-            share("Banque", "paul@demo.example");
-            mainWindow.restart();
-            Ui.signIn(window, "paul@demo.example", "secret");
+            mainWindow window = signInAsMember();
             Ui.click(window, "menuButtonUsers");
             Assert.False(Ui.find<Control>(window, "btnNewUser").Visible);
 
