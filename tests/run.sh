@@ -1,15 +1,17 @@
 #!/usr/bin/env bash
-# Builds the program and its tests, starts Xvfb, PostgreSQL and MariaDB on localhost when they
+# Builds the program and its tests, starts Xvfb, and PostgreSQL and MariaDB on localhost when they
 # are not running, creates the database user the tests type into the connection screen, then
 # runs each test in a process of its own (the program keeps its screens in static fields).
 set -u
 cd "$(dirname "$0")/.."
 
-if [ -z "${DISPLAY:-}" ]; then
-  export DISPLAY=:99
-  [ -S /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1280x800x24 -nolisten tcp >/dev/null 2>&1 & }
-  for i in $(seq 50); do [ -S /tmp/.X11-unix/X99 ] && break; sleep 0.2; done
-fi
+# An Xvfb of its own on a free display: a socket or lock left by another run proves no server.
+display=$(mktemp)
+Xvfb -displayfd 3 -screen 0 1280x800x24 -nolisten tcp 3>"$display" >/dev/null 2>&1 &
+xvfb=$!
+trap 'kill $xvfb 2>/dev/null' EXIT
+for i in $(seq 50); do [ -s "$display" ] && break; sleep 0.2; done
+export DISPLAY=:$(head -n 1 "$display")
 pg=$(ls /usr/lib/postgresql | sort -V | tail -n 1)
 pg_lsclusters -h | grep -q "^$pg main" || pg_createcluster "$pg" main >/dev/null
 pg_lsclusters -h | grep -q "^$pg main .* online" || pg_ctlcluster "$pg" main start
