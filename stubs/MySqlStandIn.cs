@@ -197,12 +197,10 @@ namespace UMLight.Stubs.MySql
     internal class MySqlDatabaseCreator : RelationalDatabaseCreator
     {
         private readonly MySqlRelationalConnection _connection;
-        private readonly ISqlGenerationHelper _sqlGenerationHelper;
 
-        public MySqlDatabaseCreator(RelationalDatabaseCreatorDependencies dependencies, ISqlGenerationHelper sqlGenerationHelper) : base(dependencies)
+        public MySqlDatabaseCreator(RelationalDatabaseCreatorDependencies dependencies) : base(dependencies)
         {
             _connection = (MySqlRelationalConnection)dependencies.Connection;
-            _sqlGenerationHelper = sqlGenerationHelper;
         }
 
         private string _database => _connection.DbConnection.Database;
@@ -233,12 +231,12 @@ namespace UMLight.Stubs.MySql
 
         public override void Create()
         {
-            _scalar($"CREATE DATABASE {_sqlGenerationHelper.DelimitIdentifier(_database)} CHARACTER SET utf8mb4");
+            _scalar($"CREATE DATABASE {Dependencies.SqlGenerationHelper.DelimitIdentifier(_database)} CHARACTER SET utf8mb4");
         }
 
         public override void Delete()
         {
-            _scalar($"DROP DATABASE {_sqlGenerationHelper.DelimitIdentifier(_database)}");
+            _scalar($"DROP DATABASE {Dependencies.SqlGenerationHelper.DelimitIdentifier(_database)}");
         }
     }
 
