@@ -110,8 +110,8 @@ namespace UMLight.Kernel
         /// </summary>
         public int getCommonProject(User user)
         {
-            List<Guid> projects = MainContext.Context.UserProjectRanks.Where(r => r.UserId == Guid).Select(r => r.ProjectId).ToList();
-            return MainContext.Context.UserProjectRanks.Where(r => r.UserId == user.Guid).Select(r => r.ProjectId).ToList().Count(projects.Contains);
+            MainContext context = MainContext.Context;
+            return context.UserProjectRanks.Count(r => r.UserId == user.Guid && context.UserProjectRanks.Any(o => o.UserId == Guid && o.ProjectId == r.ProjectId));
         }
 
         /// <summary>
