@@ -6,7 +6,6 @@ using UMLight.Database;
 using UMLight.GraphicInterface.ComplexWidget;
 using UMLight.GraphicInterface.Menu;
 using UMLight.Kernel;
-using UMLight.Kernel.ProjectClasses;
 using Xunit;
 
 namespace UMLight.Tests
@@ -82,10 +81,7 @@ namespace UMLight.Tests
             mainWindow window = Ui.openSignedIn();
             Assert.Empty(Ui.find<GraphicInterface.ScrollBar.ScrollBarContent>(window, "scrollContentProjectList").Controls.OfType<ProjectListing>());
 
-            Project project = new Project("Banque", "Comptes et clients");
-            MainContext.Context.Add(new UserProjectRank(AuthenticationController.ConnectedUser, project, "admin"));
-            MainContext.Context.SaveChanges();
-            ProjectListingController.load();
+            Ui.seedProject("Banque");
 
             ProjectListing row = Ui.find<GraphicInterface.ScrollBar.ScrollBarContent>(window, "scrollContentProjectList").Controls.OfType<ProjectListing>().Single();
             Assert.Contains(row.Controls.OfType<System.Windows.Forms.Label>(), l => l.Text == "     Banque");

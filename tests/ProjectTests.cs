@@ -16,14 +16,6 @@ namespace UMLight.Tests
 {
     public class ProjectTests
     {
-        private static void fillProjectPopup(string name, string description)
-        {
-            Popup popup = Ui.popup();
-            Ui.type(popup, "inputName", name);
-            Ui.type(popup, "inputDesc", description);
-            Ui.click(popup, "btnValidateProject");
-        }
-
         [Fact]
         public void newProjectIsCreatedOnlyWithANameAndAShortDescription()
         {
@@ -31,15 +23,15 @@ namespace UMLight.Tests
             Ui.click(window, "btnNewProject");
             Popup popup = Ui.popup();
 
-            fillProjectPopup("", "Comptes");
+            Ui.fillProjectPopup("", "Comptes");
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphName").ForeColor);
-            fillProjectPopup(new string('a', 33), "Comptes");
+            Ui.fillProjectPopup(new string('a', 33), "Comptes");
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphName").ForeColor);
-            fillProjectPopup("Banque", new string('a', 257));
+            Ui.fillProjectPopup("Banque", new string('a', 257));
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphDesc").ForeColor);
             Assert.Equal(0, Ui.stored().Projects.Count());
 
-            fillProjectPopup("Banque", "Comptes");
+            Ui.fillProjectPopup("Banque", "Comptes");
             Project stored = Ui.stored().Projects.Include(p => p.Users).Single();
             Assert.Equal("Comptes", stored.Description);
             Assert.Equal("admin", stored.Users.Single().Rank);
@@ -54,7 +46,7 @@ namespace UMLight.Tests
 
             Ui.click(Ui.button<Label>(window, "     Banque"));
             Assert.Equal("Banque", Ui.find<TextInput>(Ui.popup(), "inputName").Text);
-            fillProjectPopup("Agence", "Guichets");
+            Ui.fillProjectPopup("Agence", "Guichets");
 
             Project stored = Ui.stored().Projects.Single();
             Assert.Equal(("Agence", "Guichets"), (stored.Name, stored.Description));
@@ -123,13 +115,22 @@ namespace UMLight.Tests
             Assert.Equal(2, WhiteBoard.Children.OfType<GraphicClass>().Count());
         }
 
+        /// <summary>
+        /// On a new board, two classes added with the class tool, at _place and at second.
+        /// </summary>
+        private static mainWindow openTwoClassBoard(Point second)
+        {
+            mainWindow window = openEmptyBoard("UMLToolClass");
+            Ui.clickBoard(_place);
+            Ui.clickBoard(second);
+            return window;
+        }
+
         [Fact]
         public void theSelectToolSelectsTheClickedClassAndStoresTheDraggedPlace()
         {
-            mainWindow window = openEmptyBoard("UMLToolClass");
             Point second = new Point(_place.X + 200, _place.Y);
-            Ui.clickBoard(_place);
-            Ui.clickBoard(second);
+            mainWindow window = openTwoClassBoard(second);
             Ui.click(window, "UMLToolSelect");
             GraphicClass[] classes = WhiteBoard.Children.OfType<GraphicClass>().ToArray();
 
@@ -150,10 +151,8 @@ namespace UMLight.Tests
         [Fact]
         public void theRelationshipToolLinksTwoClickedClassesAndChangingToolDropsAnUnfinishedOne()
         {
-            mainWindow window = openEmptyBoard("UMLToolClass");
             Point second = new Point(_place.X + 250, _place.Y);
-            Ui.clickBoard(_place);
-            Ui.clickBoard(second);
+            mainWindow window = openTwoClassBoard(second);
 
             Ui.click(window, "UMLToolRelationship");
             Ui.clickBoard(_place);

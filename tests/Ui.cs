@@ -121,9 +121,15 @@ namespace UMLight.Tests
         public static void newProject(mainWindow window, string name, string description)
         {
             click(window, "btnNewProject");
-            type(popup(), "inputName", name);
-            type(popup(), "inputDesc", description);
-            click(popup(), "btnValidateProject");
+            fillProjectPopup(name, description);
+        }
+
+        public static void fillProjectPopup(string name, string description)
+        {
+            Popup popup = Ui.popup();
+            type(popup, "inputName", name);
+            type(popup, "inputDesc", description);
+            click(popup, "btnValidateProject");
         }
 
         /// <summary>

@@ -31,14 +31,23 @@ namespace UMLight.Tests
         }
 
         /// <summary>
-        /// The admin's project "Banque" shared with the member Martin, who is then signed in.
+        /// Signed in as the admin, whose project "Banque" is shared with the member Martin.
         /// </summary>
-        private static mainWindow signInAsMember()
+        private static mainWindow openSharedWithMember()
         {
             mainWindow window = Ui.openSignedIn();
             Ui.seedProject("Banque");
             addUser("paul@demo.example", "Martin");
             share("Banque", "paul@demo.example");
+            return window;
+        }
+
+        /// <summary>
+        /// The admin's project "Banque" shared with the member Martin, who is then signed in.
+        /// </summary>
+        private static mainWindow signInAsMember()
+        {
+            mainWindow window = openSharedWithMember();
             mainWindow.restart();
             Ui.signIn(window, "paul@demo.example", "secret");
             return window;
@@ -69,10 +78,7 @@ namespace UMLight.Tests
         [Fact]
         public void theUsersScreenListsTheSignedInUserFirstWithTheProjectsInCommon()
         {
-            mainWindow window = Ui.openSignedIn();
-            Ui.seedProject("Banque");
-            addUser("paul@demo.example", "Martin");
-            share("Banque", "paul@demo.example");
+            mainWindow window = openSharedWithMember();
             addUser("lea@demo.example", "Durand");
 
             Ui.click(window, "menuButtonUsers");
@@ -133,10 +139,7 @@ namespace UMLight.Tests
         [Fact]
         public void deletingAUserNeedsTheExactEmailAndDeletingOneselfRestarts()
         {
-            mainWindow window = Ui.openSignedIn();
-            Ui.seedProject("Banque");
-            addUser("paul@demo.example", "Martin");
-            share("Banque", "paul@demo.example");
+            mainWindow window = openSharedWithMember();
             Ui.click(window, "menuButtonUsers");
 
             Ui.click(Ui.button<Label>(window, "     Martin"));
