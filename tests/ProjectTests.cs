@@ -79,6 +79,7 @@ namespace UMLight.Tests
             Ui.openProject(window, "Banque");
 
             Assert.True(Ui.find<AbstractMenu>(window, "menuProjectLoad").Visible);
+            Assert.True(Ui.boardShows(new Rectangle(150, 100, 100, 100)));
             GraphicClass[] classes = WhiteBoard.Children.OfType<GraphicClass>().ToArray();
             Assert.Equal(new[] { "Client", "Compte" }, classes.Select(c => c.Class.Name).OrderBy(n => n));
             Assert.All(classes, c => Assert.Equal(("nom", "lire"), (c.Class.Attributes.Single().Name, c.Class.Methods.Single().Name)));

@@ -83,6 +83,27 @@ namespace UMLight.Tests
             click(WhiteBoard.Board);
         }
 
+        /// <summary>
+        /// Whether the screen, read back from the display, shows anything but the board's
+        /// background colour in that area of the board.
+        /// </summary>
+        public static bool boardShows(Rectangle area)
+        {
+            for (int i = 0; i < 10; i++)
+                Application.DoEvents();
+            using (Bitmap screen = new Bitmap(area.Width, area.Height))
+            {
+                using (Graphics graphics = Graphics.FromImage(screen))
+                    graphics.CopyFromScreen(WhiteBoard.Board.PointToScreen(area.Location), Point.Empty, area.Size);
+                Color background = ColorTranslator.FromHtml("#f2f2f6");
+                for (int x = 0; x < area.Width; x++)
+                    for (int y = 0; y < area.Height; y++)
+                        if (screen.GetPixel(x, y).ToArgb() != background.ToArgb())
+                            return true;
+            }
+            return false;
+        }
+
         public static void dragBoard(Point from, Point to)
         {
             Cursor.Position = from;

@@ -115,6 +115,8 @@ namespace UMLight.GraphicInterface.Drawable{
             // on it is not kept.
             _board.Move += _board.eventMoveBoard;
             _board.LocationChanged += _board.eventMoveBoard;
+            // A paint clears the board to its background, so the children are drawn again after it.
+            _board.Paint += _board.eventMoveBoard;
             _board.MouseDown += _board.eventMouseDown;
             _board.MouseUp += _board.eventMouseUp;
             _board.MouseMove += _board.eventMouseMove;
