@@ -271,19 +271,34 @@ namespace UMLight.Tests
             Assert.Empty(WhiteBoard.Children.OfType<GraphicRelationship>());
         }
 
-        [Fact]
-        public void deletingSeveralSelectedElementsRemovesThemAll()
+        /// <summary>
+        /// Selects the elements, then the "Supprimer" of the several-elements panel.
+        /// </summary>
+        private static void deleteSelected(mainWindow window, InterfaceDrawable[] elements)
         {
-            mainWindow window = openLinkedBoard(new Point(_place.X + 300, _place.Y));
-            foreach (InterfaceDrawable element in WhiteBoard.Children)
+            foreach (InterfaceDrawable element in elements)
                 element.select();
-            GraphicInterface.Drawable.SettingsPanel.SettingsPanelGeneral.draw((Panel)settingsPanel(window), WhiteBoard.Children.ToList());
-
+            GraphicInterface.Drawable.SettingsPanel.SettingsPanelGeneral.draw((Panel)settingsPanel(window), elements.ToList());
             Ui.click(Ui.button<ClassicButton>(settingsPanel(window), "Supprimer"));
+        }
+
+        [Fact]
+        public void deletingSeveralSelectedElementsRemovesThemWithTheirRelationships()
+        {
+            Point second = new Point(_place.X + 300, _place.Y);
+            mainWindow window = openLinkedBoard(second);
+            deleteSelected(window, WhiteBoard.Children.OfType<GraphicClass>().ToArray());
 
             var stored = Ui.stored();
             Assert.Equal((0, 0, 0), (stored.Classes.Count(), stored.Relationships.Count(), stored.Sides.Count()));
             Assert.Empty(WhiteBoard.Children);
+
+            Ui.drawLinkedClasses(window, _place, second);
+            deleteSelected(window, WhiteBoard.Children.Skip(1).ToArray());
+
+            stored = Ui.stored();
+            Assert.Equal((1, 0, 0), (stored.Classes.Count(), stored.Relationships.Count(), stored.Sides.Count()));
+            Assert.IsType<GraphicClass>(WhiteBoard.Children.Single());
         }
     }
 }

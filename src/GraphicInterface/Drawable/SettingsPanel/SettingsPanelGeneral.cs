@@ -91,11 +91,19 @@ namespace UMLight.GraphicInterface.Drawable.SettingsPanel
                 if (interfaceDrawable is GraphicClass)
                 {
                     MainContext.Context.Remove(((GraphicClass)interfaceDrawable).Class);
+                    // As with the class panel's "Supprimer", its relationships go with it, from the
+                    // database and from the board.
+                    foreach (GraphicRelationship r in ((GraphicClass)interfaceDrawable).Relationships)
+                    {
+                        MainContext.Context.Remove(r.Relationship);
+                    }
                     // Each element is saved on its own, so a failure partway leaves the earlier
                     // deletions committed.
                     MainContext.Context.SaveChanges();
-                } else if (interfaceDrawable is GraphicRelationship)
+                    ((GraphicClass)interfaceDrawable).remove();
+                } else if (interfaceDrawable is GraphicRelationship && WhiteBoard.Children.Contains(interfaceDrawable))
                 {
+                    // A relationship that already went with one of its classes is off the board.
                     MainContext.Context.Remove(((GraphicRelationship)interfaceDrawable).Relationship);
                     MainContext.Context.SaveChanges();
                     ((GraphicRelationship)interfaceDrawable).clear();
