@@ -287,11 +287,14 @@ namespace UMLight.Tests
         {
             Point second = new Point(_place.X + 300, _place.Y);
             mainWindow window = openLinkedBoard(second);
-            deleteSelected(window, WhiteBoard.Children.OfType<GraphicClass>().ToArray());
+            GraphicClass[] classes = WhiteBoard.Children.OfType<GraphicClass>().ToArray();
+            Rectangle drawn = Rectangle.FromLTRB(classes[0].Coord[0] - 50, classes[0].Coord[1] - 60, classes[1].Coord[0] + 50, classes[1].Coord[1] + 30);
+            deleteSelected(window, classes);
 
             var stored = Ui.stored();
             Assert.Equal((0, 0, 0), (stored.Classes.Count(), stored.Relationships.Count(), stored.Sides.Count()));
             Assert.Empty(WhiteBoard.Children);
+            Assert.False(Ui.boardShows(drawn));
 
             Ui.drawLinkedClasses(window, _place, second);
             deleteSelected(window, WhiteBoard.Children.Skip(1).ToArray());

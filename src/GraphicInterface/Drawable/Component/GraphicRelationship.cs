@@ -190,9 +190,8 @@ namespace UMLight.GraphicInterface.Drawable.Component
             List<int[]> toRemove = new List<int[]>();
             foreach(int[] pos in _multiplicities)
             {
-                // All multiplicity labels are erased over the width of "0.*". Longer labels may
-                // leave a trace.
-                SizeF size = _graphics.MeasureString("0.*", _font);
+                // All multiplicity labels are erased over the width of "0..*", the widest of them.
+                SizeF size = _graphics.MeasureString("0..*", _font);
                 if (pos.Length == 2)
                 {
                     // Like GraphicClass.clear(), this paints a thick horizontal line as tall as

@@ -100,6 +100,7 @@ namespace UMLight.GraphicInterface.Drawable.SettingsPanel
                     // Each element is saved on its own, so a failure partway leaves the earlier
                     // deletions committed.
                     MainContext.Context.SaveChanges();
+                    WhiteBoard.remove(interfaceDrawable);
                     ((GraphicClass)interfaceDrawable).remove();
                 } else if (interfaceDrawable is GraphicRelationship && WhiteBoard.Children.Contains(interfaceDrawable))
                 {
