@@ -95,10 +95,9 @@ namespace UMLight.Tests
             {
                 using (Graphics graphics = Graphics.FromImage(screen))
                     graphics.CopyFromScreen(WhiteBoard.Board.PointToScreen(area.Location), Point.Empty, area.Size);
-                Color background = ColorTranslator.FromHtml("#f2f2f6");
                 for (int x = 0; x < area.Width; x++)
                     for (int y = 0; y < area.Height; y++)
-                        if (screen.GetPixel(x, y).ToArgb() != background.ToArgb())
+                        if (screen.GetPixel(x, y).ToArgb() != WhiteBoard.Board.BackColor.ToArgb())
                             return true;
             }
             return false;
