@@ -21,7 +21,9 @@ namespace UMLight.Tests
         {
             mainWindow window = Ui.openSignedIn();
             Ui.click(window, "btnNewProject");
+            Ui.click(window, "btnNewProject");
             Popup popup = Ui.popup();
+            Assert.DoesNotContain(Ui.all<ClassicButton>(popup), b => b.Visible && b.Text == "Supprimer");
 
             Ui.fillProjectPopup("", "Comptes");
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphName").ForeColor);

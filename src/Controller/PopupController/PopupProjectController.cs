@@ -54,7 +54,10 @@ namespace UMLight.Controller.PopupController
 
         public override void eventOpen(object? sender, EventArgs e)
         {
+            // A click while the popup is open only focuses it; its controls are already built.
+            Popup? opened = this.Popup;
             base.eventOpen(sender, e);
+            if (opened != null) return;
             // The delete popup is recreated each time this popup opens; it is created only when
             // editing an existing project.
             _deletePopup = null;
@@ -124,7 +127,7 @@ namespace UMLight.Controller.PopupController
                 if (_project == null)
                 {
                     btnValid.Location = new Point((popup.Width - btnValid.Width) / 2, inputDesc.Location.Y + inputDesc.Height + 20);
-                    
+                    btnCancel.Visible = false;
                 }
                 else
                 {

@@ -68,7 +68,10 @@ namespace UMLight.Controller.PopupController
         /// <param name="e">arguments de l'évènement</param>
         public override void eventOpen(object sender, EventArgs e)
         {
+            // A click while the popup is open only focuses it; its controls are already built.
+            Popup? opened = this.Popup;
             base.eventOpen(sender, e);
+            if (opened != null) return;
             if (Popup != null)
             {
                 Popup _popup = Popup;
@@ -103,7 +106,7 @@ namespace UMLight.Controller.PopupController
                 _btnCancel.Click += eventCancel;
                 // The two buttons are centred as one group separated by a 20 px gap.
                 _btnValidate.Location = new Point((_popup.Width - (_btnValidate.Width + 20 + _btnCancel.Width)) / 2, prgphMsg.Location.Y + prgphMsg.Height + 20);
-                _btnCancel.Location = new Point((_popup.Width - (_btnValidate.Width + 20 + _btnCancel.Width)) / 2 + _btnValidate.Width + 10, prgphMsg.Location.Y + prgphMsg.Height + 20);
+                _btnCancel.Location = new Point((_popup.Width - (_btnValidate.Width + 20 + _btnCancel.Width)) / 2 + _btnValidate.Width + 20, prgphMsg.Location.Y + prgphMsg.Height + 20);
             }
         }
 
@@ -119,7 +122,6 @@ namespace UMLight.Controller.PopupController
                 // The project, its classes and its relationships are each removed, then the final
                 // SaveChanges commits the relationship removals made on the shared context.
                 _project.remove();
-            }
             foreach (UMLight.Kernel.UML.Class uMLClass in _project.getClasses())
             {
                 uMLClass.remove();
@@ -127,6 +129,7 @@ namespace UMLight.Controller.PopupController
             foreach (UMLight.Kernel.UML.Relationship uMLRelationship in _project.getRelationships())
             {
                 MainContext.Context.Remove(uMLRelationship);
+            }
             }
             MainContext.Context.SaveChanges();
             Popup.Close();

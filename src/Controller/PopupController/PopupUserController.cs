@@ -73,7 +73,10 @@ namespace UMLight.Controller.PopupController
         /// <param name="e">arguments de l'évènement</param>
         public override void eventOpen(object sender, EventArgs e)
         {
+            // A click while the popup is open only focuses it; its controls are already built.
+            Popup? opened = this.Popup;
             base.eventOpen(sender, e);
+            if (opened != null) return;
             if (Popup != null)
             {
                 Popup _popup = Popup;
@@ -269,11 +272,12 @@ namespace UMLight.Controller.PopupController
                     _deletePopup = new PopupUserDeleteController(_btnDelete, _user, this);
                 }
 
-                // In creation mode only Valider is placed, centred. For example, popup width 380
+                // In creation mode only Valider is shown, centred. For example, popup width 380
                 // and button width 100 give x = 140.
                 if (_user == null)
                 {
                     _btnValidate.Location = new Point((_popup.Width - _btnValidate.Width) / 2, lastInput.Location.Y + lastInput.Height + 30);
+                    _btnDelete.Visible = false;
                 }
                 else
                 {
@@ -284,7 +288,7 @@ namespace UMLight.Controller.PopupController
                     // Editing centres Modifier and Supprimer as one group whose computed width
                     // includes a 10 px gap.
                     _btnValidate.Location = new Point((_popup.Width - (_btnValidate.Width + 10 + _btnDelete.Width)) / 2, lastInput.Location.Y + lastInput.Height + 30);
-                    _btnDelete.Location = new Point((_popup.Width - (_btnValidate.Width + 10 + _btnDelete.Width)) / 2 + _btnDelete.Width + 2, lastInput.Location.Y + lastInput.Height + 30);
+                    _btnDelete.Location = new Point((_popup.Width - (_btnValidate.Width + 10 + _btnDelete.Width)) / 2 + _btnValidate.Width + 10, lastInput.Location.Y + lastInput.Height + 30);
                 }
 
                 _btnValidate.Click += eventValidate;
@@ -532,12 +536,11 @@ namespace UMLight.Controller.PopupController
 
                     if (!stop)
                     {
-                        // The update goes through a short-lived context that is disposed right
-                        // after saving.
-                        MainContext context = new MainContext();
+                        // The update goes through a short-lived context that is disposed when
+                        // this block ends, even when saving throws.
+                        using MainContext context = new MainContext();
                         context.Update(_user);
                         context.SaveChanges();
-                        context.Dispose();
                         Popup.Close();
                     }
                 }

@@ -67,7 +67,10 @@ namespace UMLight.Controller.PopupController
         /// <param name="e">arguments de l'évènement</param>
         public override void eventOpen(object sender, EventArgs e)
         {
+            // A click while the popup is open only focuses it; its controls are already built.
+            Popup? opened = this.Popup;
             base.eventOpen(sender, e);
+            if (opened != null) return;
             if (Popup != null)
             {
                 Popup _popup = Popup;
