@@ -97,6 +97,8 @@ namespace UMLight.Tests
             Ui.click(window, "menuButtonUsers");
             Ui.click(window, "btnNewUser");
             Popup popup = Ui.popup();
+            Assert.DoesNotContain(Ui.all<ClassicButton>(popup), b => b.Visible && b.Text == "Supprimer");
+            string email = "paul.martin.comptabilite@agence-centrale.example";
 
             fillUserPopup("Paul", "", "paul@demo.example", "secret", "secret", "12a");
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphLastName").ForeColor);
@@ -107,12 +109,12 @@ namespace UMLight.Tests
             Assert.Equal(Color.Red, Ui.find<Paragraph>(popup, "prgphEmail").ForeColor);
             Assert.Equal(1, Ui.stored().Users.Count());
 
-            fillUserPopup("Paul", "Martin", "paul@demo.example", "secret", "secret", "120");
-            User stored = Ui.stored().Users.Single(u => u.Email == "paul@demo.example");
+            fillUserPopup("Paul", "Martin", email, "secret", "secret", "120");
+            User stored = Ui.stored().Users.Single(u => u.Email == email);
             Assert.Equal(("Paul", "Martin", 120, "member"), (stored.FirstName, stored.LastName, stored.Salary, stored.Rank));
 
             mainWindow.restart();
-            Ui.signIn(window, "paul@demo.example", "secret");
+            Ui.signIn(window, email, "secret");
             Assert.True(AuthenticationController.Authenticated);
             Assert.Equal("Martin", AuthenticationController.ConnectedUser.LastName);
         }
@@ -187,15 +189,21 @@ namespace UMLight.Tests
         public void aMemberLeavesAProject()
         {
             mainWindow window = signInAsMember();
+            Ui.newProject(window, "Agence", "Guichets");
+            Ui.openProject(window, "Agence");
+            Ui.click(window, "btnBack");
             Ui.openProject(window, "Banque");
+            int popups = Application.OpenForms.OfType<Popup>().Count();
+            Ui.click(Ui.find<Label>(window, "titleProjectLoader"));
+            Assert.Equal(popups, Application.OpenForms.OfType<Popup>().Count());
             Ui.click(window, "menuButtonUsers");
 
             Ui.click(rows(window, "pnlUsersInProjectList").First().Controls.OfType<ClassicButton>().Single(b => b.Text == "Quitter"));
             Ui.click(Ui.button<ClassicButton>(Ui.popup(), "Quitter"));
 
-            Assert.Equal("admin", Ui.stored().UserProjectRanks.Single().Rank);
+            Assert.Equal("admin", Ui.stored().UserProjectRanks.Single(r => r.Project.Name == "Banque").Rank);
             Assert.True(Ui.find<AbstractMenu>(window, "menuProjectList").Visible);
-            Assert.Empty(Ui.all<ProjectListing>(window).Where(r => !r.IsDisposed));
+            Assert.Equal(new[] { "     Agence" }, Ui.all<ProjectListing>(window).Where(r => !r.IsDisposed).Select(r => r.Controls.OfType<Label>().First().Text));
         }
 
         [Fact]

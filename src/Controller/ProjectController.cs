@@ -76,16 +76,16 @@ namespace UMLight.Controller
                 if (control.Name == "titleProjectLoader")
                 {
                     control.Text = project.Name;
-                    // For non-owners the loop stops after the title is set, so no popup is
-                    // attached.
-                    if (owner == false)
-                        break;
                     // The old popup's click handler is removed first, so the title label never
-                    // ends up with two popups.
+                    // ends up with two popups, nor keeps one for a project the user does not own.
                     if (_popup != null)
                     {
                         _popup.Dispose();
                     }
+                    // For non-owners the loop stops after the title is set, so no popup is
+                    // attached.
+                    if (owner == false)
+                        break;
                     new Hover(control as Label);
                     _popup = new PopupProjectController(control as Label, project);
                     break;
