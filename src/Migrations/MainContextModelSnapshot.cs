@@ -239,12 +239,13 @@ namespace UMLight.Migrations
                         .ValueGeneratedOnAdd()
                         .HasColumnType("varbinary(16)");
 
-                    // The 38-character limit is applied by the column type; a longer address is
-                    // rejected or cut off depending on the MySQL server mode.
+                    // The 254-character limit, the longest address mail allows, is applied by the
+                    // column type; a longer address is rejected or cut off depending on the MySQL
+                    // server mode.
                     b.Property<string>("Email")
                         .IsRequired()
-                        .HasColumnType("varchar(38)")
-                        .HasMaxLength(38);
+                        .HasColumnType("varchar(254)")
+                        .HasMaxLength(254);
 
                     b.Property<string>("FirstName")
                         .IsRequired()

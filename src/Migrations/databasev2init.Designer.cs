@@ -216,8 +216,8 @@ namespace UMLight.Migrations
 
                     b.Property<string>("Email")
                         .IsRequired()
-                        .HasColumnType("varchar(38)")
-                        .HasMaxLength(38);
+                        .HasColumnType("varchar(254)")
+                        .HasMaxLength(254);
 
                     b.Property<string>("FirstName")
                         .IsRequired()

@@ -35,7 +35,7 @@ namespace UMLight.Migrations
                 columns: table => new
                 {
                     Guid = table.Column<byte[]>(nullable: false),
-                    Email = table.Column<string>(maxLength: 38, nullable: false),
+                    Email = table.Column<string>(maxLength: 254, nullable: false),
                     FirstName = table.Column<string>(maxLength: 64, nullable: false),
                     LastName = table.Column<string>(maxLength: 64, nullable: false),
                     Password = table.Column<string>(maxLength: 128, nullable: false),

@@ -13,7 +13,7 @@ namespace UMLight.Database.EntityMap
         {
             builder.ToTable("Users");
             builder.HasKey(u => u.Guid).HasName("PK_Users_UserID");
-            builder.Property(u => u.Email).IsRequired().HasMaxLength(38);
+            builder.Property(u => u.Email).IsRequired().HasMaxLength(254);
             builder.Property(u => u.FirstName).IsRequired().HasMaxLength(64);
             builder.Property(u => u.LastName).IsRequired().HasMaxLength(64);
             builder.Property(u => u.Password).IsRequired().HasMaxLength(128);
