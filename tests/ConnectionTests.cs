@@ -45,7 +45,7 @@ namespace UMLight.Tests
         [Fact]
         public void theNextStartReadsTheSettingsAndConnects()
         {
-            string database = Ui.freshDatabase();
+            string database = Ui.freshDatabase() + ":v2";
             Directory.CreateDirectory(Path.GetDirectoryName(SettingsController.Path.Replace('\\', '/')));
             File.WriteAllText(SettingsController.Path, $"host:localhost\nuser:{Ui.DbUser}\npwd:{Ui.DbPwd}\nport:{Ui.PgPort}\nprovider:PostgreSQL\ndatabase:{database}\n");
 

@@ -113,11 +113,11 @@ namespace UMLight.Controller
                 using (StreamReader sr = new(_path))
                 {
                     string? line;
-                    // Only lines with exactly one ':' are kept. A value that itself contains ':'
-                    // is dropped, and a repeated key makes Add throw.
+                    // Each line is cut at its first ':' only, so a value may itself contain ':'.
+                    // Lines without ':' are skipped, and a repeated key makes Add throw.
                     while ((line = sr.ReadLine()) != null)
                     {
-                        String[] splitedLine = line.Split(':');
+                        String[] splitedLine = line.Split(new[] { ':' }, 2);
                         if (splitedLine.Count() == 2)
                             dictConfigFile.Add(splitedLine[0], splitedLine[1]);
                     }
@@ -126,6 +126,7 @@ namespace UMLight.Controller
                 bool setUser = false;
                 bool setPwd = false;
                 bool setPort = false;
+                bool setDatabase = false;
                 bool setSGBDR = false;
 
                 foreach (var item in _inputs.Controls)
@@ -151,7 +152,7 @@ namespace UMLight.Controller
                             break;
                         case "inputSettingsDatabase":
                             ((Control)item).Text = dictConfigFile["database"];
-                            setPort = true;
+                            setDatabase = true;
                             break;
                         case "inputSettingsSGBDR":
                             ((Control)item).Text = dictConfigFile["provider"];
@@ -162,7 +163,7 @@ namespace UMLight.Controller
                 }
                 // Connecting only starts when all flags are set; otherwise the form stays open for
                 // editing.
-                if (setHost && setUser && setPwd && setPort && setSGBDR)
+                if (setHost && setUser && setPwd && setPort && setDatabase && setSGBDR)
                 {
                     Controller.procedureConnection();
                 }
