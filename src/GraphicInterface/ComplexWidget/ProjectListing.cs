@@ -206,6 +206,7 @@ namespace UMLight.GraphicInterface.ComplexWidget
 			};
 			_isOwner.Location = new Point(_projectUser.Location.X - _isOwner.Width - 5, (Height-_isOwner.Height) / 2);
 
+			_projectDate.Dispose();
 			_projectDate = new Label()
 			{
 				Text = _date + "        ",
@@ -259,6 +260,9 @@ namespace UMLight.GraphicInterface.ComplexWidget
 			// disposed row alive and keeps calling it.
 			Parent.Resize -= eventResize;
 			_projectButton.Click -= eventSelect;
+			// Labels do not dispose their images, so the row frees the ones it loaded.
+			foreach (Control control in Controls)
+				(control as Label)?.Image?.Dispose();
 			base.Dispose();
 		}
 

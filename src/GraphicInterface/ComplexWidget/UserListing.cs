@@ -309,6 +309,9 @@ namespace UMLight.GraphicInterface.ComplexWidget
 			{
 				_leave.Dispose();
 			}
+			// Labels do not dispose their images, so the row frees the ones it loaded.
+			foreach (Control control in Controls)
+				(control as Label)?.Image?.Dispose();
 			base.Dispose();
 		}
 
@@ -343,9 +346,9 @@ namespace UMLight.GraphicInterface.ComplexWidget
 			}
 			MainContext.Context.Remove(_edit);
 			MainContext.Context.SaveChanges();
-			// After saving, the entry is set back to Unchanged so that later calls on this shared
-			// context do not act on it again.
-			MainContext.Context.Entry(_edit).State = EntityState.Unchanged;
+			// After saving, the entry is left detached so that later calls on this shared
+			// context do not act on it again, and the same user can be added back.
+			MainContext.Context.Entry(_edit).State = EntityState.Detached;
 			// The member lists are rebuilt from the project so that the row moves to the other
 			// list.
 			UserController.load(ProjectController.Project);
