@@ -107,6 +107,16 @@ namespace UMLight.GraphicInterface.Menu
             _close.Click -= eventClose;
             base.Dispose();
         }
+
+        /// <summary>
+        /// Closing the popup disposes it; the title image loaded from its file is freed then.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _title.Image.Dispose();
+            base.Dispose(disposing);
+        }
         /// <summary>
         /// Méthode liée à l'evenement de la clique
         /// </summary>

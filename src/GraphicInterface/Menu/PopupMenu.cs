@@ -44,7 +44,8 @@ namespace UMLight.GraphicInterface.Menu
         public void backgroundBlur()
         {
             // Snapshot of the last selected menu, drawn stretched to this panel and then covered
-            // with a half transparent light fill to dim it.
+            // with a half transparent light fill to dim it. The previous snapshot is released.
+            _backgroundImage?.Dispose();
             _backgroundImage = new Bitmap(AbstractMenu.MenuLastSelected.Width, AbstractMenu.MenuLastSelected.Height);
             AbstractMenu.MenuLastSelected.DrawToBitmap(_backgroundImage, new Rectangle(0, 0, _backgroundImage.Width, _backgroundImage.Height));
             _graphic.DrawImage(_backgroundImage, 0, 0, this.Width, this.Height);

@@ -14,5 +14,13 @@ namespace UMLight.GraphicInterface.Text
             // Image.FromFile throws when the file is missing.
             _back = Image.FromFile("images/SearchBar.png");
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            // The image loaded from its file is freed with the input.
+            if (disposing)
+                _back.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

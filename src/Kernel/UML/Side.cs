@@ -92,16 +92,14 @@ namespace UMLight.Kernel.UML
         }
 
         /// <summary>
-        /// Uses a throwaway context; Single throws unless exactly one side links this class and
-        /// this relationship.
+        /// Uses a throwaway context, disposed even when it throws; Single throws unless exactly
+        /// one side links this class and this relationship.
         /// </summary>
         public static Side get(Guid classGuid, Guid relationshipGuid)
         {
-            MainContext context = new MainContext();
+            using MainContext context = new MainContext();
 
             Side side = context.Sides.Where(s => s.Class.Guid == classGuid && s.Relationship.Guid == relationshipGuid).Single();
-
-            context.Dispose();
 
             return side;
         }
