@@ -147,14 +147,14 @@ namespace UMLight.Tests
             Ui.dragBoard(_place, new Point(_place.X + 40, _place.Y + 70));
             var stored = Ui.stored().Classes.Single(c => c.Guid == classes[0].Class.Guid);
             Assert.Equal((classes[0].Class.CoordX, classes[0].Class.CoordY), (stored.CoordX, stored.CoordY));
-            Assert.NotEqual((before[0], before[1]), (stored.CoordX, stored.CoordY));
+            Assert.Equal((before[0] + 40, before[1] + 70), (stored.CoordX, stored.CoordY));
             Assert.Equal(classes[1].Class.CoordX, Ui.stored().Classes.Single(c => c.Guid == classes[1].Class.Guid).CoordX);
         }
 
         [Fact]
         public void theRelationshipToolLinksTwoClickedClassesAndChangingToolDropsAnUnfinishedOne()
         {
-            Point second = new Point(_place.X + 250, _place.Y);
+            Point second = new Point(_place.X - 3, _place.Y + 250);
             mainWindow window = openTwoClassBoard(second);
 
             Ui.click(window, "UMLToolRelationship");
@@ -163,9 +163,12 @@ namespace UMLight.Tests
             Assert.Empty(WhiteBoard.Children.OfType<GraphicRelationship>());
 
             Ui.click(window, "UMLToolRelationship");
-            Ui.clickBoard(_place);
             Ui.clickBoard(second);
+            Ui.clickBoard(_place);
             Assert.True(WhiteBoard.Children.OfType<GraphicRelationship>().Single().Posed);
+            Ui.click(window, "UMLToolSelect");
+            Ui.clickBoard(new Point(_place.X + 8, _place.Y + 125));
+            Assert.True(WhiteBoard.Children.OfType<GraphicRelationship>().Single().getSelect());
             var sides = Ui.stored().Sides.Include(s => s.Relationship).ToList().GroupBy(s => s.RelationshipId).Single(g => g.Count() == 2);
             Assert.Equal("Relation", sides.First().Relationship.Name);
             Assert.Equal(new[] { "0..*", "0..*" }, sides.Select(s => s.Multiplicity));
@@ -195,10 +198,12 @@ namespace UMLight.Tests
         [Fact]
         public void theClassPanelStoresTheNameAttributesMethodsAndDeletion()
         {
+            // High enough on the board that a class with several methods is seen whole.
+            Point place = new Point(_place.X, _place.Y - 150);
             mainWindow window = openEmptyBoard("UMLToolClass");
-            Ui.clickBoard(_place);
+            Ui.clickBoard(place);
             Ui.click(window, "UMLToolSelect");
-            Ui.clickBoard(_place);
+            Ui.clickBoard(place);
             Control panel = settingsPanel(window);
 
             TextInput title = Ui.all<TextInput>(panel).First();
@@ -227,10 +232,19 @@ namespace UMLight.Tests
             stored = Ui.stored();
             Assert.Equal((0, 0), (stored.Attributes.Count(), stored.Methods.Count()));
 
+            // With no attribute left, each new method sits right above its "Ajouter" and inside
+            // the box.
+            ClassicButton addMethod = Ui.all<ClassicButton>(panel).Last(b => b.Text == "Ajouter");
+            for (int i = 0; i < 3; i++)
+                Ui.click(addMethod);
+            Assert.True(Ui.all<TextInput>(panel).Last().Bottom < addMethod.Top);
+            GraphicClass box = WhiteBoard.Children.OfType<GraphicClass>().Single();
+            Assert.False(Ui.boardShows(new Rectangle(box.Coord[0] - box.Width / 2, box.Coord[1] + box.Height / 2 + 2, box.Width, 10)));
+
             Ui.click(window, "UMLToolClass");
-            Ui.clickBoard(new Point(_place.X + 250, _place.Y));
+            Ui.clickBoard(new Point(place.X + 250, place.Y));
             Ui.click(window, "UMLToolSelect");
-            Ui.clickBoard(_place);
+            Ui.clickBoard(place);
             Ui.click(Ui.all<ClassicButton>(panel).Last(b => b.Text == "Ajouter"));
             Ui.click(Ui.button<ClassicButton>(panel, "Supprimer"));
             Assert.Equal("Classe", Ui.stored().Classes.Single().Name);

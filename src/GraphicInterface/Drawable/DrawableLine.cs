@@ -53,6 +53,9 @@ namespace UMLight.GraphicInterface.Drawable
         /// <param name="size">épaisseur de la ligne</param>
         public void setPen(Color color, int size)
         {
+            // The pens being replaced are freed first.
+            _pen.Dispose();
+            _erasepen.Dispose();
             _pen = new Pen(color, size);
             // Erasing draws over the line in the board background colour, so the erase pen must
             // keep the same width as the drawing pen.

@@ -386,8 +386,6 @@ namespace UMLight.GraphicInterface.Drawable{
                             }
                             else if (child.getInCoord(x, y) && _actualDrawRelationship != null)
                             {
-                                (child as GraphicClass).Relationships.Add(_actualDrawRelationship);
-
                                 _actualDrawRelationship.clear();
 
                                 //Draw relationship and set seconde side
@@ -397,6 +395,7 @@ namespace UMLight.GraphicInterface.Drawable{
                                 _actualDrawRelationship.Posed = _actualDrawRelationship.addClass(child as GraphicClass, clickedSide);
                                 if (_actualDrawRelationship.Posed)
                                 {
+                                    (child as GraphicClass).Relationships.Add(_actualDrawRelationship);
                                     _actualDrawRelationship.draw();
 
                                     MainContext.Context.Add(_actualDrawRelationship.Classes[child as GraphicClass]);
@@ -440,12 +439,14 @@ namespace UMLight.GraphicInterface.Drawable{
         /// <param name="e">argument de l'evenement</param>
         public void eventMouseDown(object sender, EventArgs e)
         {
-            // Stores unadjusted board coordinates; move subtracts the 10 pixel and cursor-height
-            // offsets, so the first drag step jumps by that amount.
+            // Stores board coordinates with the same 10 pixel and cursor-height offsets that move
+            // subtracts, so the first drag step moves by the cursor's change only.
             _mouseDown = true; //utilisé pour savoir si le clique pour bouger le WhiteBoard est suivit par un second déplacement qui est la fin du clique
 
             int x = System.Windows.Forms.Cursor.Position.X - this.Parent.Location.X - this.Parent.Parent.Location.X - this.Parent.Parent.Parent.Location.X + (this.Location.X) * -1;
             int y = System.Windows.Forms.Cursor.Position.Y - this.Parent.Location.Y - this.Parent.Parent.Location.Y - this.Parent.Parent.Parent.Location.Y + (this.Location.Y) * -1; ;
+            x -= 10;
+            y -= System.Windows.Forms.Cursor.Current.Size.Height;
 
             _mouseCoord = new int[]{ x, y};
         }

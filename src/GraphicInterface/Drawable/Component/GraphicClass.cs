@@ -129,7 +129,8 @@ namespace UMLight.GraphicInterface.Drawable.Component
             // The line runs from one pixel above the box to one pixel below it, so this thick
             // stroke covers the whole rectangle. It also paints the background colour, which is
             // how the selected grey gets filled in.
-            _graphics.DrawLine(new Pen(ColorTranslator.FromHtml(_backColor), _width + 2), _coord[0], _coord[1] - _height / 2 - 1, _coord[0], _coord[1] + _height / 2 + 1);
+            using (Pen pen = new Pen(ColorTranslator.FromHtml(_backColor), _width + 2))
+                _graphics.DrawLine(pen, _coord[0], _coord[1] - _height / 2 - 1, _coord[0], _coord[1] + _height / 2 + 1);
         }
         public void setSize()
         {
@@ -150,7 +151,9 @@ namespace UMLight.GraphicInterface.Drawable.Component
             // y=70. For example, two 17-pixel rows give 40+19+19=78, so the separator lands at 83.
             _separatorMeth = Math.Max(height + 5, 70);
 
-            height += 10;
+            // Method rows start 10 pixels under the separator, so with methods the height follows
+            // the separator down when it is held at 70.
+            height = _class.Methods.Count == 0 ? height + 10 : _separatorMeth + 5;
             foreach (Method method in _class.Methods)
             {
                 SizeF methodSize = _graphics.MeasureString($"# {method.Name}", _classicFont);
@@ -169,9 +172,11 @@ namespace UMLight.GraphicInterface.Drawable.Component
         {
             //Permet d'écrire les attributs et les méthodes d'une classe en fonction des attributes & méthodes de l'entité principale
             SizeF size = _graphics.MeasureString(_class.Name, _titleFont);
+            // One brush serves the title and every row, and is freed when writing ends.
+            using SolidBrush brush = new SolidBrush(ColorTranslator.FromHtml("#2d364f"));
             // Centres the title horizontally in the box and vertically in the 30-pixel band above
             // _separatorAtt.
-            _graphics.DrawString(_class.Name, _titleFont, new SolidBrush(ColorTranslator.FromHtml("#2d364f")), new PointF(_coord[0] - _width / 2 + (_width - (int)size.Width + 1) / 2, _coord[1] - _height / 2 + (30 - (int)size.Height + 1) / 2));
+            _graphics.DrawString(_class.Name, _titleFont, brush, new PointF(_coord[0] - _width / 2 + (_width - (int)size.Width + 1) / 2, _coord[1] - _height / 2 + (30 - (int)size.Height + 1) / 2));
 
             // Row offsets are relative to the top edge of the box. They start 10 pixels under each
             // separator and step by the text height plus 2, matching setSize().
@@ -179,7 +184,7 @@ namespace UMLight.GraphicInterface.Drawable.Component
             foreach (Attribute attribute in Class.Attributes)
             {
                 SizeF attributeSize = _graphics.MeasureString($"{_scops[attribute.Scope]} {attribute.Name}", _classicFont);
-                _graphics.DrawString($"{_scops[attribute.Scope]} {attribute.Name}", _classicFont, new SolidBrush(ColorTranslator.FromHtml("#2d364f")), new PointF(_coord[0] - _width / 2 + 5, _coord[1] - _height / 2 + pos));
+                _graphics.DrawString($"{_scops[attribute.Scope]} {attribute.Name}", _classicFont, brush, new PointF(_coord[0] - _width / 2 + 5, _coord[1] - _height / 2 + pos));
                 pos += (int)attributeSize.Height + 2;
             }
 
@@ -187,7 +192,7 @@ namespace UMLight.GraphicInterface.Drawable.Component
             foreach (Method method in Class.Methods)
             {
                 SizeF methodSize = _graphics.MeasureString($"{_scops[method.Scope]} {method.Name}", _classicFont);
-                _graphics.DrawString($"{_scops[method.Scope]} {method.Name}", _classicFont, new SolidBrush(ColorTranslator.FromHtml("#2d364f")), new PointF(_coord[0] - _width / 2 + 5, _coord[1] - _height / 2 + pos));
+                _graphics.DrawString($"{_scops[method.Scope]} {method.Name}", _classicFont, brush, new PointF(_coord[0] - _width / 2 + 5, _coord[1] - _height / 2 + pos));
                 pos += (int)methodSize.Height + 2;
             }
         }

@@ -196,7 +196,8 @@ namespace UMLight.GraphicInterface.Drawable.Component
                 {
                     // Like GraphicClass.clear(), this paints a thick horizontal line as tall as
                     // the text plus 2 to blank one label's box.
-                    _graphics.DrawLine(new Pen(ColorTranslator.FromHtml("#f2f2f6"), size.Height + 2), new Point(pos[0] + 1, (int)(pos[1] + size.Height / 2) - 1), new Point((int)(pos[0] + 1 + size.Width), (int)(pos[1] + size.Height / 2) + 1));
+                    using (Pen pen = new Pen(ColorTranslator.FromHtml("#f2f2f6"), size.Height + 2))
+                        _graphics.DrawLine(pen, new Point(pos[0] + 1, (int)(pos[1] + size.Height / 2) - 1), new Point((int)(pos[0] + 1 + size.Width), (int)(pos[1] + size.Height / 2) + 1));
                     toRemove.Add(pos);
                 }
             }
@@ -234,6 +235,8 @@ namespace UMLight.GraphicInterface.Drawable.Component
         {
             //permet d'afficher les bornes des relations
             int distance = 5;
+            // One brush serves every label, and is freed when drawing ends.
+            using SolidBrush brush = new SolidBrush(ColorTranslator.FromHtml("#2d364f"));
             foreach(KeyValuePair<GraphicClass, Side> pair in _classes)
             {
                 GraphicClass secondClass = null;
@@ -257,7 +260,7 @@ namespace UMLight.GraphicInterface.Drawable.Component
                         // is the 5-pixel gap.
                         int y = pair.Key.Coord[1] - pair.Key.Height / 2 - (int)size.Height - distance;
                         int x = (int)(pair.Key.Coord[0] - Math.Max((pair.Key.Height / 2 + (int)size.Height + distance) / a, (pair.Key.Height / 2 + distance) / a) - (int)size.Width - distance);
-                        _graphics.DrawString(pair.Value.Multiplicity, _font, new SolidBrush(ColorTranslator.FromHtml("#2d364f")), new PointF(x, y));
+                        _graphics.DrawString(pair.Value.Multiplicity, _font, brush, new PointF(x, y));
                         // Positions are recorded so that clearMultiplicities() can erase exactly
                         // these labels.
                         _multiplicities.Add(new int[] { x, y });
@@ -265,19 +268,19 @@ namespace UMLight.GraphicInterface.Drawable.Component
                     case "south":
                         y = pair.Key.Coord[1] + pair.Key.Height / 2 + distance;
                         x = (int)(pair.Key.Coord[0] + Math.Max((pair.Key.Height / 2 + (int)size.Height + distance) / a, (pair.Key.Height / 2 + distance) / a) + distance);
-                        _graphics.DrawString(pair.Value.Multiplicity, _font, new SolidBrush(ColorTranslator.FromHtml("#2d364f")), new PointF(x, y));
+                        _graphics.DrawString(pair.Value.Multiplicity, _font, brush, new PointF(x, y));
                         _multiplicities.Add(new int[] { x, y });
                         break;
                     case "east":
                         x = pair.Key.Coord[0] + pair.Key.Width / 2 + distance;
                         y = (int)(pair.Key.Coord[1] + Math.Min((pair.Key.Width / 2 + (int)size.Width + distance) * a, (pair.Key.Width / 2 + distance) * a) - (int)size.Height - distance);
-                        _graphics.DrawString(pair.Value.Multiplicity, _font, new SolidBrush(ColorTranslator.FromHtml("#2d364f")), new PointF(x, y));
+                        _graphics.DrawString(pair.Value.Multiplicity, _font, brush, new PointF(x, y));
                         _multiplicities.Add(new int[] { x, y });
                         break;
                     case "west":
                         x = pair.Key.Coord[0] - pair.Key.Width / 2 - (int)size.Width - distance;
                         y = (int)(pair.Key.Coord[1] - Math.Min((pair.Key.Width / 2 + (int)size.Width + distance) * a, (pair.Key.Width / 2 + distance) * a) + distance);
-                        _graphics.DrawString(pair.Value.Multiplicity, _font, new SolidBrush(ColorTranslator.FromHtml("#2d364f")), new PointF(x, y));
+                        _graphics.DrawString(pair.Value.Multiplicity, _font, brush, new PointF(x, y));
                         _multiplicities.Add(new int[] { x, y });
                         break;
                 }
@@ -341,13 +344,13 @@ namespace UMLight.GraphicInterface.Drawable.Component
                 secondClass = tempClass;
             }
             // Ends within 5 pixels on x are treated as a vertical line. The hit band is 15 pixels
-            // either side, between the facing edges of the two boxes. Ends within 5 pixels on y
-            // are treated the same way as a horizontal line.
+            // either side, between the facing edges of the two boxes, whichever is the upper one.
+            // Ends within 5 pixels on y are treated the same way as a horizontal line.
             if(firstCoord[0] <= secondCoord[0] + 5 && firstCoord[0] >= secondCoord[0] - 5 )
             {
                 if (x <= firstCoord[0] + 15 && x >= firstCoord[0] - 15 &&
                     x <= secondCoord[0] + 15 && x >= secondCoord[0] - 15 &&
-                    y <= secondClass.Coord[1] - secondClass.Height/2 && y >= firstClass.Coord[1] + firstClass.Height/2) 
+                    y <= Math.Max(firstClass.Coord[1] - firstClass.Height/2, secondClass.Coord[1] - secondClass.Height/2) && y >= Math.Min(firstClass.Coord[1] + firstClass.Height/2, secondClass.Coord[1] + secondClass.Height/2)) 
                     return true;
             }else if (firstCoord[1] <= secondCoord[1] + 5 && firstCoord[1] >= secondCoord[1] - 5)
             {
