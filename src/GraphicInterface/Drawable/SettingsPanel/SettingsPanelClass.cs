@@ -258,18 +258,29 @@ namespace UMLight.GraphicInterface.Drawable.SettingsPanel
             _removeBtn.Dispose();
 
             _mainTitle.Leave -= saveClass;
+            _mainTitle.TextChanged -= titleChanged;
+            _mainTitle.Dispose();
             _title.Dispose();
             _separatorTitle.Dispose();
             _btnAtt.Dispose();
             _separatorAtt.Dispose();
             _titleMeth.Dispose();
             _btnMeth.Dispose();
+            // The next draw starts from empty lists and counters.
+            _attributes.Clear();
+            _methods.Clear();
+            AfterAttribut.Clear();
+            AfterMethod.Clear();
+            _indexAtt = 0;
+            _indexMeth = 0;
         }
 
         // Supprimer un attribut dans le panel à partir de son index et de sa hauteur 
         public static void removeAttribute(int index, int height)
         {
             NextAttributeY -= height + 10;
+            // Methods sit below attributes, so their next Y moves up by the same amount.
+            NextMethodY -= height + 10;
             AttributeListing remove = null;
             foreach (AttributeListing a in _attributes)
             {
@@ -374,8 +385,8 @@ namespace UMLight.GraphicInterface.Drawable.SettingsPanel
             MainContext.Context.Update(ProjectController.Project);
             MainContext.Context.SaveChanges();
 
-            // The new index comes from _indexAtt, which only grows, so indexes stay unique after
-            // removals.
+            // The new index comes from _indexAtt, which only grows until the panel is cleared,
+            // so indexes stay unique after removals.
             AttributeListing al = new AttributeListing(Parent, new int[] { 25, NextAttributeY }, _indexAtt, a, true);
             NextAttributeY += al.Height + 10;
             // Methods sit below attributes, so their next Y moves by the same amount.

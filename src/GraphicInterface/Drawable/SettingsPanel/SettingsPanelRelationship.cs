@@ -66,8 +66,8 @@ namespace UMLight.GraphicInterface.Drawable.SettingsPanel
                 Location = new Point(10, _remove.Location.Y + _remove.Height + 15),
                 Width = panelSettings.Width - 20,
             };
-            // Adds the separator's Y position, not just its height, to the panel height.
-            panelSettings.Height += _separator.Location.Y + 21;
+            // The panel reaches down to the separator's bottom, its Y position plus its height.
+            panelSettings.Height = _separator.Location.Y + 21;
 
             // First multiplicity row: 15 below the separator, plus 1 for its line.
             int height = _separator.Location.Y + 15 + 1;
@@ -79,9 +79,8 @@ namespace UMLight.GraphicInterface.Drawable.SettingsPanel
             {
                 MultiplicityListing m = new MultiplicityListing(_parent, new int[]{ 15, height }, c.Value);
                 height += m.Height + 10;
-                // The running Y is added to the height each time, so the panel grows faster than
-                // the rows.
-                panelSettings.Height += height;
+                // The panel grows by each row and its gap.
+                panelSettings.Height += m.Height + 10;
                 _multiplicities.Add(m);
             }
         }
