@@ -64,7 +64,7 @@ namespace UMLight.Controller.PopupController
             if (this.Popup != null)
             {
                 Popup popup = this.Popup;
-                Paragraph paraglbl_name = new()
+                Paragraph prgphName = new()
                 {
                     Name = "prgphName",
                     Parent = popup,
@@ -78,14 +78,14 @@ namespace UMLight.Controller.PopupController
                     Parent = popup,
                     Text = "Courte description (256 caractères max) :",
                     AutoSize = true,
-                    Location = new Point(20, 70 + paraglbl_name.Height),
+                    Location = new Point(20, 70 + prgphName.Height),
                 };
-                TextInput namegtInpt_name = new()
+                TextInput inputName = new()
                 {
                     Name = "inputName",
                     Parent = popup,
-                    Location = new Point(paraglbl_name.Width + 10 + 20, 48),
-                    Width = popup.Width - (paraglbl_name.Width + 10 + 20) - 30,
+                    Location = new Point(prgphName.Width + 10 + 20, 48),
+                    Width = popup.Width - (prgphName.Width + 10 + 20) - 30,
                     TabIndex = 1000
                 };
                 TextInput inputDesc = new()
@@ -105,7 +105,7 @@ namespace UMLight.Controller.PopupController
                     Padding = new Padding(18, 3, 18, 3),
                 };
                 _btnValidate = btnValid;
-                ClassicButton btnCancel = new()
+                ClassicButton btnDelete = new()
                 {
                     Name = "btnCancelProject",
                     Text = "Supprimer",
@@ -113,13 +113,13 @@ namespace UMLight.Controller.PopupController
                     Parent = popup,
                     Padding = new Padding(18, 3, 18, 3),
                 };
-                _btnDelete = btnCancel;
-                btnCancel.setRed();
+                _btnDelete = btnDelete;
+                btnDelete.setRed();
 
 
                 if (_project != null)
                 {
-                    _deletePopup = new(btnCancel, _project, this);
+                    _deletePopup = new(btnDelete, _project, this);
                 }
 
                 // When creating, only the validate button is shown, centred. When editing, both
@@ -127,19 +127,19 @@ namespace UMLight.Controller.PopupController
                 if (_project == null)
                 {
                     btnValid.Location = new Point((popup.Width - btnValid.Width) / 2, inputDesc.Location.Y + inputDesc.Height + 20);
-                    btnCancel.Visible = false;
+                    btnDelete.Visible = false;
                 }
                 else
                 {
                     btnValid.Text = "Modifier";
-                    namegtInpt_name.Text = _project.Name;
+                    inputName.Text = _project.Name;
                     inputDesc.Text = _project.Description;
-                    btnValid.Location = new Point((popup.Width - (btnValid.Width + 10 + btnCancel.Width)) / 2, inputDesc.Location.Y + inputDesc.Height + 20);
-                    btnCancel.Location = new Point(btnValid.Location.X + btnValid.Width + 10, inputDesc.Location.Y + inputDesc.Height + 20);
+                    btnValid.Location = new Point((popup.Width - (btnValid.Width + 10 + btnDelete.Width)) / 2, inputDesc.Location.Y + inputDesc.Height + 20);
+                    btnDelete.Location = new Point(btnValid.Location.X + btnValid.Width + 10, inputDesc.Location.Y + inputDesc.Height + 20);
                 }
                 
                 btnValid.Click += this.eventValidate;
-                namegtInpt_name.Focus();
+                inputName.Focus();
             }
         }
 
@@ -156,17 +156,17 @@ namespace UMLight.Controller.PopupController
 
             foreach (Control item in this.Popup.Controls)
             {
-                switch (((Control)item).Name)
+                switch (item.Name)
                 {
                     case ("inputName"):
-                        inptValueName = ((Control)item).Text;
+                        inptValueName = item.Text;
                         break;
                     case ("prgphName"):
                         prgphName = (Paragraph)item;
                         prgphName.ForeColor = ColorTranslator.FromHtml("#2d364f");
                         break;
                     case ("inputDesc"):
-                        inptValueDesc = ((Control)item).Text;
+                        inptValueDesc = item.Text;
                         break;
                     case ("prgphDesc"):
                         prgphDesc = (Paragraph)item;

@@ -88,7 +88,7 @@ namespace UMLight.GraphicInterface.ComplexWidget
 			// Built from the fixed French day and month names, for example "lun. 3 mars 2024", not
 			// from the current culture.
 			string _date = _days[(int)project.LastChange.DayOfWeek] + " " + project.LastChange.Day.ToString() + " " + _month[project.LastChange.Month] + " " + project.LastChange.Year.ToString();
-			int defBrowser = project.getUsers().Count;
+			int userCount = project.getUsers().Count;
 			_desc = project.Description;
 
 			Parent = parent;
@@ -179,7 +179,7 @@ namespace UMLight.GraphicInterface.ComplexWidget
 
 			_projectUser = new Label()
 			{
-				Text = defBrowser.ToString() + "       ",
+				Text = userCount.ToString() + "       ",
 				AutoSize = true,
 				TextAlign = ContentAlignment.MiddleCenter,
 				Image = Image.FromFile("images/busts-in-silhouette24x24.png"),
