@@ -47,18 +47,18 @@ namespace UMLight.Controller
         {
             String inputValueEmail = "";
             String inputValuePwd = "";
-            foreach (var control in Controller.Menu.Controls)
+            foreach (Control control in Controller.Menu.Controls)
             {
-                switch (((Control)control).Name)
+                switch (control.Name)
                 {
                     case "inputAuthenticationEmail":
-                        inputValueEmail = ((Control)control).Text;
+                        inputValueEmail = control.Text;
                         break;
                     case "inputAuthenticationPwd":
-                        inputValuePwd = ((Control)control).Text;
+                        inputValuePwd = control.Text;
                         break;
                     case "prgphAuthenticationError":
-                        ((Control)control).Visible = false;
+                        control.Visible = false;
                         break;
                 }
             }
@@ -94,10 +94,10 @@ namespace UMLight.Controller
                 // On failure the user is cleared so that no half-signed-in state remains, and the
                 // error paragraph is shown.
                 ConnectedUser = null;
-                foreach (var control in Controller.Menu.Controls)
+                foreach (Control control in Controller.Menu.Controls)
                 {
-                    if (((Control)control).Name == "prgphAuthenticationError")
-                        ((Control)control).Visible = true;
+                    if (control.Name == "prgphAuthenticationError")
+                        control.Visible = true;
                 }
             }
         }

@@ -47,26 +47,26 @@ namespace UMLight.Controller
             this._inputs = inputs;
 
             // Sets the default values: MySQL on localhost, port 3306, database umlight.
-            foreach (var item in inputs.Controls)
+            foreach (Control item in inputs.Controls)
             {
-                switch (((Control)item).Name)
+                switch (item.Name)
                 {
                     case "prgphSettingsError":
-                        ((Control)item).Visible = false;
+                        item.Visible = false;
                         break;
                     case "inputSettingsSGBDR":
                         this._sgbdr = (SelectInput)item;
-                        ((SelectInput)item).Text = "MySQL";
+                        item.Text = "MySQL";
                         ((SelectInput)item).SelectedIndexChanged += new EventHandler(_eventSelectSGBDR);
                         break;
                     case "inputSettingsHost":
-                        ((Control)item).Text = "localhost";
+                        item.Text = "localhost";
                         break;
                     case "inputSettingsPort":
-                        ((Control)item).Text = "3306";
+                        item.Text = "3306";
                         break;
                     case "inputSettingsDatabase":
-                        ((Control)item).Text = "umlight";
+                        item.Text = "umlight";
                         break;
                 }
             }
@@ -129,33 +129,33 @@ namespace UMLight.Controller
                 bool setDatabase = false;
                 bool setSGBDR = false;
 
-                foreach (var item in _inputs.Controls)
+                foreach (Control item in _inputs.Controls)
                 {
                     // The indexer throws when a key is missing from the file.
-                    switch (((Control)item).Name)
+                    switch (item.Name)
                     {
                         case "inputSettingsHost":
-                            ((Control)item).Text = dictConfigFile["host"];
+                            item.Text = dictConfigFile["host"];
                             setHost = true;
                             break;
                         case "inputSettingsUser":
-                            ((Control)item).Text = dictConfigFile["user"];
+                            item.Text = dictConfigFile["user"];
                             setUser = true;
                             break;
                         case "inputSettingsPwd":
-                            ((Control)item).Text = dictConfigFile["pwd"];
+                            item.Text = dictConfigFile["pwd"];
                             setPwd = true;
                             break;
                         case "inputSettingsPort":
-                            ((Control)item).Text = dictConfigFile["port"];
+                            item.Text = dictConfigFile["port"];
                             setPort = true;
                             break;
                         case "inputSettingsDatabase":
-                            ((Control)item).Text = dictConfigFile["database"];
+                            item.Text = dictConfigFile["database"];
                             setDatabase = true;
                             break;
                         case "inputSettingsSGBDR":
-                            ((Control)item).Text = dictConfigFile["provider"];
+                            item.Text = dictConfigFile["provider"];
                             setSGBDR = true;
                             break;
 
@@ -179,27 +179,27 @@ namespace UMLight.Controller
         public void writeConfig()
         {
             string strConfig = "";
-            foreach (var item in _inputs.Controls)
+            foreach (Control item in _inputs.Controls)
             {
-                switch (((Control)item).Name)
+                switch (item.Name)
                 {
                     case "inputSettingsHost":
-                        strConfig += $"host:{((Control)item).Text}\n";
+                        strConfig += $"host:{item.Text}\n";
                         break;
                     case "inputSettingsUser":
-                        strConfig += $"user:{((Control)item).Text}\n";
+                        strConfig += $"user:{item.Text}\n";
                         break;
                     case "inputSettingsPwd":
-                        strConfig += $"pwd:{((Control)item).Text}\n";
+                        strConfig += $"pwd:{item.Text}\n";
                         break;
                     case "inputSettingsPort":
-                        strConfig += $"port:{((Control)item).Text}\n";
+                        strConfig += $"port:{item.Text}\n";
                         break;
                     case "inputSettingsSGBDR":
-                        strConfig += $"provider:{((Control)item).Text}\n";
+                        strConfig += $"provider:{item.Text}\n";
                         break;
                     case "inputSettingsDatabase":
-                        strConfig += $"database:{((Control)item).Text}\n";
+                        strConfig += $"database:{item.Text}\n";
                         break;
                 }
             }
@@ -215,27 +215,27 @@ namespace UMLight.Controller
         {
             try
             {
-                foreach (var item in this._inputs.Controls)
+                foreach (Control item in this._inputs.Controls)
                 {
-                    switch (((Control)item).Name)
+                    switch (item.Name)
                     {
                         case "inputSettingsHost":
-                            MainContext.Host = ((Control)item).Text;
+                            MainContext.Host = item.Text;
                             break;
                         case "inputSettingsUser":
-                            MainContext.User = ((Control)item).Text;
+                            MainContext.User = item.Text;
                             break;
                         case "inputSettingsPwd":
-                            MainContext.Pwd = ((Control)item).Text;
+                            MainContext.Pwd = item.Text;
                             break;
                         case "inputSettingsPort":
-                            MainContext.Port = ((Control)item).Text;
+                            MainContext.Port = item.Text;
                             break;
                         case "inputSettingsSGBDR":
-                            MainContext.Provider = (Provider)Enum.Parse(typeof(Provider), ((Control)item).Text);
+                            MainContext.Provider = (Provider)Enum.Parse(typeof(Provider), item.Text);
                             break;
                         case "inputSettingsDatabase":
-                            MainContext.DatabaseUsed = ((Control)item).Text;
+                            MainContext.DatabaseUsed = item.Text;
                             break;
                     }
                 }
@@ -320,29 +320,29 @@ namespace UMLight.Controller
         {
             if (_sgbdr.Text == "Cosmos")
             {
-                foreach (var item in _inputs.Controls)
+                foreach (Control item in _inputs.Controls)
                 {
-                    switch (((Control)item).Name)
+                    switch (item.Name)
                     {
                         case "inputSettingsHost":
-                            ((Control)item).Enabled = false;
+                            item.Enabled = false;
                             break;
                         case "inputSettingsPort":
-                            ((Control)item).Enabled = false;
+                            item.Enabled = false;
                             break;
                     }
                 }
             } else
             {
-                foreach (var item in _inputs.Controls)
+                foreach (Control item in _inputs.Controls)
                 {
-                    switch (((Control)item).Name)
+                    switch (item.Name)
                     {
                         case "inputSettingsHost":
-                            ((Control)item).Enabled = true;
+                            item.Enabled = true;
                             break;
                         case "inputSettingsPort":
-                            ((Control)item).Enabled = true;
+                            item.Enabled = true;
                             break;
                     }
                 }

@@ -36,15 +36,15 @@ namespace UMLight.Controller
         /// </summary>
         public static void getElements(Control parent)
         {
-            foreach (var child in parent.Controls)
+            foreach (Control child in parent.Controls)
             {
-                switch (((Control)child).Name)
+                switch (child.Name)
                 {
                     case "btnNewUser":
-                        ((Control)child).Visible = false;
+                        child.Visible = false;
                         if (AuthenticationController.ConnectedUser.Rank == "admin")
                         {
-                            ((Control)child).Visible = true;
+                            child.Visible = true;
                         }
                         break;
                     case "pnlUserAllList":
@@ -57,8 +57,8 @@ namespace UMLight.Controller
                         GlobalContainer = (Panel)child;
                         break;
                 }
-                if (((Control)child).Controls.Count > 0)
-                    getElements((Control)child);
+                if (child.Controls.Count > 0)
+                    getElements(child);
             }
         }
 
