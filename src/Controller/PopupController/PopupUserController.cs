@@ -392,7 +392,7 @@ namespace UMLight.Controller.PopupController
                     // int.Parse throws on non-numeric text, on an empty string and on values
                     // outside int (e.g. "12a" or "3000000000"). Any of these empties salary, so it
                     // is flagged as missing.
-                    int TryParse = int.Parse(salary);
+                    int.Parse(salary);
                 }
                 catch
                 {

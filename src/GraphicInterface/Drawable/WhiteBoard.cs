@@ -444,7 +444,7 @@ namespace UMLight.GraphicInterface.Drawable{
             _mouseDown = true; //utilisé pour savoir si le clique pour bouger le WhiteBoard est suivit par un second déplacement qui est la fin du clique
 
             int x = System.Windows.Forms.Cursor.Position.X - this.Parent.Location.X - this.Parent.Parent.Location.X - this.Parent.Parent.Parent.Location.X + (this.Location.X) * -1;
-            int y = System.Windows.Forms.Cursor.Position.Y - this.Parent.Location.Y - this.Parent.Parent.Location.Y - this.Parent.Parent.Parent.Location.Y + (this.Location.Y) * -1; ;
+            int y = System.Windows.Forms.Cursor.Position.Y - this.Parent.Location.Y - this.Parent.Parent.Location.Y - this.Parent.Parent.Parent.Location.Y + (this.Location.Y) * -1;
             x -= 10;
             y -= System.Windows.Forms.Cursor.Current.Size.Height;
 
@@ -492,7 +492,7 @@ namespace UMLight.GraphicInterface.Drawable{
         public void eventMouseMove(object sender, EventArgs e)
         {
             int x = System.Windows.Forms.Cursor.Position.X - this.Parent.Location.X - this.Parent.Parent.Location.X - this.Parent.Parent.Parent.Location.X + (this.Location.X) * -1;
-            int y = System.Windows.Forms.Cursor.Position.Y - this.Parent.Location.Y - this.Parent.Parent.Location.Y - this.Parent.Parent.Parent.Location.Y + (this.Location.Y) * -1; ;
+            int y = System.Windows.Forms.Cursor.Position.Y - this.Parent.Location.Y - this.Parent.Parent.Location.Y - this.Parent.Parent.Parent.Location.Y + (this.Location.Y) * -1;
             x -= 10;
             y -= System.Windows.Forms.Cursor.Current.Size.Height;
 

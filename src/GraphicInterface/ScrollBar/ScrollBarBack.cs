@@ -75,9 +75,7 @@ namespace UMLight.GraphicInterface.ScrollBar
                 {
                     // Uses decimal division so that two integers do not give integer division.
                     // contentSize is positive here because it exceeds containerSize.
-                    decimal temp = decimal.Divide((decimal) containerSize, (decimal) contentSize);
-
-                    double division = decimal.ToDouble( temp );
+                    double division = decimal.ToDouble(decimal.Divide(containerSize, contentSize));
                     
 
                     _bar.Visible = true;

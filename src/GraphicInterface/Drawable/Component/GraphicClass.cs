@@ -176,7 +176,7 @@ namespace UMLight.GraphicInterface.Drawable.Component
             using SolidBrush brush = new SolidBrush(ColorTranslator.FromHtml("#2d364f"));
             // Centres the title horizontally in the box and vertically in the 30-pixel band above
             // _separatorAtt.
-            _graphics.DrawString(_class.Name, _titleFont, brush, new PointF(_coord[0] - _width / 2 + (_width - (int)size.Width + 1) / 2, _coord[1] - _height / 2 + (30 - (int)size.Height + 1) / 2));
+            _graphics.DrawString(_class.Name, _titleFont, brush, new PointF(_coord[0] - _width / 2 + (_width - (int)size.Width + 1) / 2, _coord[1] - _height / 2 + (_separatorAtt - (int)size.Height + 1) / 2));
 
             // Row offsets are relative to the top edge of the box. They start 10 pixels under each
             // separator and step by the text height plus 2, matching setSize().

@@ -107,7 +107,7 @@ namespace UMLight.GraphicInterface.Drawable.SettingsPanel
                     // A relationship that already went with one of its classes is off the board.
                     MainContext.Context.Remove(((GraphicRelationship)interfaceDrawable).Relationship);
                     MainContext.Context.SaveChanges();
-                    ((GraphicRelationship)interfaceDrawable).clear();
+                    interfaceDrawable.clear();
                 }
                 WhiteBoard.remove(interfaceDrawable);
                 WhiteBoard.Board.drawAll(-1);
