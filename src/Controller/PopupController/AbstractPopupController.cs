@@ -44,10 +44,19 @@ namespace UMLight.Controller.PopupController
             {
                 this._popup = new Popup(this._title, this._img, this._height, this._width);
                 this._popup.FormClosed += eventClose;
+                // Only a new popup gets its controls; a second click just focuses the open one.
+                build();
             }
             else {
                 _popup.Focus();
             }
+        }
+
+        /// <summary>
+        /// Builds the controls of a popup that has just opened.
+        /// </summary>
+        protected virtual void build()
+        {
         }
 
         public void eventClose(Object? sender, EventArgs e)

@@ -52,12 +52,8 @@ namespace UMLight.Controller.PopupController
             base.Dispose();
         }
 
-        public override void eventOpen(object? sender, EventArgs e)
+        protected override void build()
         {
-            // A click while the popup is open only focuses it; its controls are already built.
-            Popup? opened = this.Popup;
-            base.eventOpen(sender, e);
-            if (opened != null) return;
             // The delete popup is recreated each time this popup opens; it is created only when
             // editing an existing project.
             _deletePopup = null;

@@ -64,14 +64,8 @@ namespace UMLight.Controller.PopupController
         /// <summary>
         /// gestion de l'ouverture de la popup suppression projet
         /// </summary>
-        /// <param name="sender">objet ayant provoqué l'évènement</param>
-        /// <param name="e">arguments de l'évènement</param>
-        public override void eventOpen(object sender, EventArgs e)
+        protected override void build()
         {
-            // A click while the popup is open only focuses it; its controls are already built.
-            Popup? opened = this.Popup;
-            base.eventOpen(sender, e);
-            if (opened != null) return;
             if (Popup != null)
             {
                 Popup _popup = Popup;

@@ -69,14 +69,8 @@ namespace UMLight.Controller.PopupController
         /// <summary>
         /// gestion de l'ouverture de la popup gestion utilisateur
         /// </summary>
-        /// <param name="sender">objet ayant provoqué l'évènement</param>
-        /// <param name="e">arguments de l'évènement</param>
-        public override void eventOpen(object sender, EventArgs e)
+        protected override void build()
         {
-            // A click while the popup is open only focuses it; its controls are already built.
-            Popup? opened = this.Popup;
-            base.eventOpen(sender, e);
-            if (opened != null) return;
             if (Popup != null)
             {
                 Popup _popup = Popup;
@@ -320,7 +314,7 @@ namespace UMLight.Controller.PopupController
 
                 Paragraph prgphFirstName = null, prgphLastName = null, prgphEmail = null, prgphPwd = null, prgphConfirmPwd = null, prgphSalary = null, prgphRank = null;
                 // Values are found by control Name, so these names must match the ones given in
-                // eventOpen.
+                // build.
                 foreach (Control control in Popup.Controls)
                 {
                     switch (control.Name)
