@@ -118,6 +118,19 @@ namespace UMLight.Tests
             Assert.Equal(2, WhiteBoard.Children.OfType<GraphicClass>().Count());
         }
 
+        [Fact]
+        public void theBoardStillStoresAClassAfterItsProjectIsEditedFromItsTitle()
+        {
+            mainWindow window = openEmptyBoard("UMLToolClass");
+
+            Ui.click(window, "titleProjectLoader");
+            Ui.fillProjectPopup("Agence", "Guichets");
+            Ui.clickBoard(_place);
+
+            Project stored = Ui.stored().Projects.Include(p => p.Classes).Single();
+            Assert.Equal(("Agence", 1), (stored.Name, stored.Classes.Count));
+        }
+
         /// <summary>
         /// On a new board, two classes added with the class tool, at _place and at second.
         /// </summary>

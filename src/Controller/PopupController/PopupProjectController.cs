@@ -203,8 +203,11 @@ namespace UMLight.Controller.PopupController
                         context.Update(_project);
                         context.SaveChanges();
                     }
-                    // The project list is reloaded before closing so the change shows at once.
-                    ProjectListingController.load();
+                    // The project list is reloaded before closing so the change shows at once. An
+                    // open board keeps the context its project is tracked in, and the list reloads
+                    // when it is shown again.
+                    if (ProjectController.Project == null)
+                        ProjectListingController.load();
                     this.Popup.Close();
                 }
             }
