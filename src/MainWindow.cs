@@ -253,7 +253,6 @@ namespace UMLight
             // _start, which rebuilds everything afterwards.
             MainContext.Context.Dispose();
             AuthenticationController.unConnect();
-            ProjectController.Project = null;
             UserController.reset();
             SettingsController.unConnect();
             MenuBar.unselectAll();

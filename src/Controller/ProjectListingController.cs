@@ -43,6 +43,8 @@ namespace UMLight.Controller
                 }
             }
             MenuBar.refreshBtnPos();
+            // No project stays open on the board while the list is shown.
+            ProjectController.Project = null;
             load();
             base.place();
         }

@@ -130,7 +130,6 @@ namespace UMLight.Controller.PopupController
             // Closes the parent project dialog too, then redisplays and reloads the project
             // listing.
             _parent.Popup.Close();
-            ProjectController.Project = null;
             ProjectListingController.Controller.place();
             ProjectListingController.load();
         }
